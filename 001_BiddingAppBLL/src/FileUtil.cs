@@ -2,7 +2,7 @@ using System.Text;
 using System;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using System.IO;
 
 

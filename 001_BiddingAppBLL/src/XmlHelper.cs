@@ -840,7 +840,7 @@ namespace BiddingApp.BLL
         /// <param name="node"></param>
         /// <param name="Attributes"></param>
         /// <returns></returns>
-        public static bool isAttribute(XmlNode node, string[] Attributes)
+        public static bool isAttribute(XmlNode node, params string[] Attributes)
         {
             // {"@name","@readonly"} builds "//field[@name and @readonly]", so each entry must be
             // an XPath predicate. The result is true if any element with this name anywhere in the

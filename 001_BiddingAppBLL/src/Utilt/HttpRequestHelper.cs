@@ -6,13 +6,10 @@ using System.Text;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using Microsoft.Win32;
-using Velromex.Library.Common;
-using BiddingApp.BLL.GetMessage;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 using System.Net.WebSockets;
 using System.Timers;
-using BiddingApp.BLL.WebSocketDSign;
 using System.Security.Cryptography;
 
 namespace BiddingApp.BLL.Utilt

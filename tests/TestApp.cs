@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BiddingApp.Tests
+{
+    /// <summary>
+    /// Test helper. Mono's Application.StartupPath comes from the process's first argument, which under
+    /// `dotnet test` names the test host; it is pointed at the test output folder, and each test gets a
+    /// fresh copy of the program's shipped File folder there.
+    /// </summary>
+    public static class TestApp
+    {
+        [DllImport("__Internal")]
+        private static extern void mono_runtime_set_main_args(int argc, string[] argv);
+
+        public static readonly string Root = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+
+        static TestApp()
+        {
+            mono_runtime_set_main_args(1, new[] { Path.Combine(Root, "BiddingApp.Tests.dll") });
+        }
+
+        /// <summary>The output folder's File folder, reset to the shipped one.</summary>
+        public static string ResetFiles()
+        {
+            string seed = Root;
+            while (!File.Exists(Path.Combine(seed, "BiddingApp.sln")))
+            {
+                seed = Path.GetDirectoryName(seed);
+            }
+            string target = Path.Combine(Root, "File");
+            if (Directory.Exists(target))
+            {
+                Directory.Delete(target, true);
+            }
+            Copy(Path.Combine(seed, "002_BiddingAppClientForm", "File"), target);
+            return target;
+        }
+
+        public static string PathOf(params string[] parts)
+        {
+            return Path.Combine(Root, Path.Combine(parts));
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
+            foreach (string dir in Directory.GetDirectories(from))
+            {
+                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+            }
+        }
+    }
+}
