@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Viman.Library.Common.Utility;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
@@ -143,11 +142,12 @@ namespace BiddingApp.ClientForm
                                     Directory.CreateDirectory("File/Pdf");//创建路径
                                 }
                                 // The archive must hold zb.pdf at its root. It is copied into
-                                // File\Pdf before the extracted copy and the archive are deleted.
-                                // The record then names zb.JSSLZ so GeneratePdf skips it.
-                                ZipHelper.UnZipFile(imagePath, GetPath("File"));
+                                // File\Pdf and the extracted copy is deleted; the archive is kept
+                                // as zb.JSSLZ, the name the record gives, so Load finds it and
+                                // GeneratePdf skips it.
+                                FileUtil.unZipFile(imagePath, GetPath("File"));
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
-                                File.Delete(imagePath);
+                                File.Move(imagePath, GetPath("File\\zb.JSSLZ"));
                                 File.Delete(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf");
                                 updDate.flie = "zb.JSSLZ";//121103
                             }
@@ -177,9 +177,9 @@ namespace BiddingApp.ClientForm
                                 {
                                     Directory.CreateDirectory("File/Pdf");//创建路径
                                 }
-                                ZipHelper.UnZipFile(imagePath, GetPath("File"));
+                                FileUtil.unZipFile(imagePath, GetPath("File"));
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
-                                File.Delete(imagePath);
+                                File.Move(imagePath, GetPath("File\\zb.JSSLZ"));
                                 File.Delete(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf");
                                 updDate.flie = "zb.JSSLZ";//121103
                             }
