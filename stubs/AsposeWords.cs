@@ -12,7 +12,7 @@ namespace Aspose.Words
 
     public class Range
     {
-        internal string Text;
+        public string Text { get; internal set; }
 
         public int Replace(string oldValue, string newValue, bool isMatchCase, bool isMatchWholeWord)
         {

@@ -67,7 +67,7 @@ namespace BiddingApp.Tests
 
         /// <summary>
         /// Runs the action; every modal window it opens is answered: a message box is recorded and closed with
-        /// its `reply` button, a file dialog is given `file`, any other window is handed to `other`.
+        /// its `reply` button, a file dialog is given `file`, any other window is handed to `other` (which may open further modal windows).
         /// Returns the message boxes' texts.
         /// </summary>
         public static List<string> Modal(Action action, string file = null, DialogResult reply = DialogResult.OK, Action<Form> other = null)
@@ -96,7 +96,8 @@ namespace BiddingApp.Tests
                     }
                     else
                     {
-                        other(form);
+                        // Posted, so that `other` may itself open modal windows, which later ticks answer.
+                        form.BeginInvoke(other, form);
                     }
                 }
             };

@@ -182,7 +182,7 @@ namespace BiddingApp.ClientForm
                         // Placeholders left over are added with empty text so they are cleared
                         // from the template. With num = 3 the loop adds "18" down to "03". Keys
                         // must not repeat, since Dictionary.Add throws on a duplicate.
-                        if (num < 18)
+                        if (num <= 18)
                         {
                             for (int i = 18; i >= num; i--)
                             {
@@ -213,7 +213,7 @@ namespace BiddingApp.ClientForm
                         }
                         // The "title" placeholder takes the name of the technical section itself.
                         dic.Add("title", menu.Name);
-                        string jishuDoc = Path.Combine("File\\Doc\\jishulist.doc");
+                        string jishuDoc = GetPath("File\\Doc\\jishulist.doc");
                         // File.Copy without overwrite throws IOException if jishulist.doc already
                         // exists. The copy therefore has to be removed at the end of each run, and
                         // a failed delete below is ignored.
@@ -229,7 +229,7 @@ namespace BiddingApp.ClientForm
                                 value = " ";
                             doc.Range.Replace(str, value, false, false);
                         }
-                        jishuFile = Path.Combine("File\\pdf\\jishulist.pdf");
+                        jishuFile = GetPath("File\\Pdf\\jishulist.pdf");
                         doc.Save(jishuFile, SaveFormat.Pdf);
                         lstFile.Add(GetPath("File\\Pdf\\jishulist.pdf"));
                         try
