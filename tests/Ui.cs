@@ -37,7 +37,7 @@ namespace BiddingApp.Tests
 
         public static Form Hosted(Form host)
         {
-            return Find<Panel>(host, "pnlBody").Controls.OfType<Form>().SingleOrDefault();
+            return host.Controls["pnlBody"].Controls.OfType<Form>().SingleOrDefault();
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

@@ -97,7 +97,7 @@ namespace BiddingApp.BLL
                     }
                     else
                     {
-                        tempFile = file.Substring(file.LastIndexOf("\\") + 1);
+                        tempFile = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         byte[] buffers = new byte[0];
                         ZipEntry entry = new ZipEntry(tempFile + "\\");
                         entry.DateTime = System.DateTime.Now;
@@ -116,7 +116,7 @@ namespace BiddingApp.BLL
                     File.SetAttributes(file, System.IO.FileAttributes.Archive);
                     byte[] buffers = new byte[fileStream.Length];
                     fileStream.Read(buffers, 0, buffers.Length);
-                    tempFile = file.Substring(staticFile.LastIndexOf("\\") + 1);
+                    tempFile = file.Substring(staticFile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     ZipEntry entry = new ZipEntry(tempFile);
                     entry.DateTime = System.DateTime.Now;
                     entry.Size = fileStream.Length;

@@ -136,7 +136,7 @@ namespace BiddingApp.ClientForm
                     // the delete is skipped and temp.zip stays behind.
                     FileUtil.FileToZip(tmpPath, this.GetPath("temp.zip"));
                     FileUtil.EncryptFile(this.GetPath("temp.zip"), dialog.FileName);
-                    FileUtil.deleteFile(this.GetPath(string.Empty) + "temp.zip");
+                    FileUtil.deleteFile(this.GetPath("temp.zip"));
                     base.SuccessForm("保存成功！");
                 }
             }
@@ -355,9 +355,9 @@ namespace BiddingApp.ClientForm
         /// </summary>
         private string CreateXml()
         {
-            if (File.Exists(this.getFilePath(@"file\xml\printBids.xml")))
+            if (File.Exists(this.getFilePath(@"File\Xml\printBids.xml")))
             {
-                File.Delete(this.getFilePath(@"file\xml\printBids.xml"));
+                File.Delete(this.getFilePath(@"File\Xml\printBids.xml"));
             }
             XmlDocument document = new XmlDocument();
             document.AppendChild(document.CreateXmlDeclaration("1.0", "utf-8", ""));
@@ -365,14 +365,14 @@ namespace BiddingApp.ClientForm
             document.AppendChild(node);
             try
             {
-                document.Save(this.getFilePath(@"file\xml\printBids.xml"));
+                document.Save(this.getFilePath(@"File\Xml\printBids.xml"));
             }
             catch (Exception exception)
             {
                 Console.WriteLine(exception.Message);
             }
             XmlDocument document2 = new XmlDocument();
-            document2.Load(this.getFilePath(@"file\xml\printBids.xml"));
+            document2.Load(this.getFilePath(@"File\Xml\printBids.xml"));
             XmlNode newChild = document2.SelectSingleNode("//files");
             XmlDocument document3 = new XmlDocument();
             document3.Load(this.getFilePath(@"File\\Menu.xml"));
@@ -426,8 +426,8 @@ namespace BiddingApp.ClientForm
                     }
                 }
             }
-            document2.Save(this.getFilePath(@"file\xml\printBids.xml"));
-            return this.getFilePath(@"file\xml\printBids.xml");
+            document2.Save(this.getFilePath(@"File\Xml\printBids.xml"));
+            return this.getFilePath(@"File\Xml\printBids.xml");
         }
 
         protected override void Dispose(bool disposing)
