@@ -9,27 +9,20 @@ using System.IO;
 using BiddingApp.Entity;
 using System.Drawing.Imaging;
 using System.Xml;
-using BiddingApp.Common;
 using System.Web;
 using System.Security.Cryptography;
 using System.Net.Mail;
 using ICSharpCode.SharpZipLib.Zip;
-using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml.Serialization;
 
-using Viman.Library.Common.ViCache;
-using BiddingApp.Entity.Material;
 
 using System.Net.Sockets;
 using Aspose.Words;
 using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.HtmlConverter;
 using Spire.Xls;
 
 using Aspose.Cells;
-using BiddingApp.BLL.BIDComAduitCompany;
 using System.Data.OleDb;
 namespace BiddingApp.ClientForm
 {

@@ -6,10 +6,8 @@ using BiddingApp.BLL;
 using BiddingApp.Entity;
 using System.Xml;
 using System.IO;
-using Velromex.Library.Common.HtmlHelper;
 using System.Xml.XPath;
 using Velromex.Library.Common.Log;
-using System.ServiceModel;
 using System.Collections;
 using System.Xml.Schema;
 using BiddingApp.ClientForm;
@@ -237,11 +235,7 @@ namespace BiddingApp.ClientForm
         private Button btnCleanTender;
         private Label label102;
 
-        /// <summary>
-        /// The logger is keyed to testDataService, not to this form, so entries appear under that
-        /// type.
-        /// </summary>
-        private ILog logger = LogManager.GetLogger(typeof(testDataService));
+        private ILog logger = LogManager.GetLogger(typeof(frmMethodSetting));
         XmlBLL xmlBLL = new XmlBLL();
         private string path = Application.StartupPath + @"\File\Xml\MethodSettingPage.xml";
         private string scorePath = Application.StartupPath + @"\File\Xml\ScoreXml.xml";
