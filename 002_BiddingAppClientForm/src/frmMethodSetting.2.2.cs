@@ -251,6 +251,7 @@ namespace BiddingApp.ClientForm
                 xlsType.Add("ismingan", x.ismingan);
                 xlsType.Add("isdouble", x.isdouble);
                 xlsType.Add("xiafuper", x.xiafuper);
+                xlsType.Add("isuse", x.IsUse);
                 xlsType.Add("tenderprice", x.tenderprice);
                 xlsType.Add("count", x.count);
                 xlsType.Add("islimit", x.islimit);
