@@ -7,8 +7,6 @@ using BiddingApp.BLL;
 using System.Xml;
 using System.Drawing;
 using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.Widget;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 namespace BiddingApp.ClientForm
