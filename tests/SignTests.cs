@@ -63,6 +63,20 @@ namespace BiddingApp.Tests
         }
 
         [Fact]
+        public void RegenerateMakesEveryChaptersPdfAndReloadsTheTree()
+        {
+            TestApp.ResetFiles();
+            Form screen = Ui.OpenScreen("签章生成");
+
+            Assert.Equal(new[] { "重新生成成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnGen"))));
+
+            Assert.Contains("评标办法前附表", Ui.PdfText(TestApp.PathOf("File", "Pdf", "pbTrialMethod.pdf")));
+            Assert.Equal(6, Ui.PdfPages(TestApp.PathOf("File", "Pdf", "TenderFormat.pdf")));
+            Assert.Contains("评标办法前附表", Ui.PdfText(TestApp.PathOf("File", "Pdf", "BidMethodAll.pdf")));
+            Assert.Equal(3, Ui.Find<TreeView>(screen, "tvMenu").Nodes[0].Nodes.Count);
+        }
+
+        [Fact]
         public void ExportMergesTheChaptersInMenuOrder()
         {
             Chapters();
