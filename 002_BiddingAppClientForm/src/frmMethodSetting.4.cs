@@ -505,6 +505,11 @@ namespace BiddingApp.ClientForm
           
         }
 
+        private void btnCleanTender_Click(object sender, EventArgs e)
+        {
+            new frmCleanTenderMng().ShowDialog();
+        }
+
         
         /// <summary>
         /// Rebuilds this page's PDF from its HTML and always reports success.

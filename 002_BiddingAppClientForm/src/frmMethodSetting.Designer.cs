@@ -165,6 +165,7 @@ namespace BiddingApp.ClientForm
             this.btnCleanTender.TabIndex = 1;
             this.btnCleanTender.Text = "清标配置";
             this.btnCleanTender.UseVisualStyleBackColor = true;
+            this.btnCleanTender.Click += new System.EventHandler(this.btnCleanTender_Click);
             // 
             // btnSee
             // 
