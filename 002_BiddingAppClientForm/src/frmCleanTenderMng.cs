@@ -792,9 +792,9 @@ namespace BiddingApp.ClientForm
             list.Add(new DictionaryEntry("11", "其他要求"));
             // Items must be empty before DataSource is set on a ComboBox.
             cmbCleanTenderOptions.Items.Clear();
-            cmbCleanTenderOptions.DataSource = list;
             cmbCleanTenderOptions.DisplayMember = "Value";
             cmbCleanTenderOptions.ValueMember = "Key";
+            cmbCleanTenderOptions.DataSource = list;
         }
 
         /// <summary>
