@@ -687,12 +687,13 @@ namespace BiddingApp.ClientForm
                         tabPcaiwufen.Text = "企业财务分";
                         tabPcaiwufen.Parent = tabControl1;
                         tabControl1.Enabled = true;
-
+                        txtcaiwufen.Text = cleanTender.caiwufen;
                         break;
                     case "企业信誉":
                         tabPcompanyxinyu.Text = "企业信誉";
                         tabPcompanyxinyu.Parent = tabControl1;
                         tabControl1.Enabled = true;
+                        cmbcompanyxinyu.Text = cleanTender.companyxinyu;
                         break;
                     case "项目负责人资质":
                         tabPheadzizhi.Text = "项目负责人资质";
