@@ -1530,6 +1530,7 @@ namespace BiddingApp.ClientForm
             // 
             // rdozgHaveProdSafetyCert
             // 
+            this.rdozgHaveProdSafetyCert.Checked = true;
             this.rdozgHaveProdSafetyCert.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rdozgHaveProdSafetyCert.Location = new System.Drawing.Point(34, 89);
             this.rdozgHaveProdSafetyCert.Name = "rdozgHaveProdSafetyCert";
@@ -1599,6 +1600,7 @@ namespace BiddingApp.ClientForm
             // 
             // rdoHaveProdSafetyCert
             // 
+            this.rdoHaveProdSafetyCert.Checked = true;
             this.rdoHaveProdSafetyCert.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rdoHaveProdSafetyCert.Location = new System.Drawing.Point(44, 62);
             this.rdoHaveProdSafetyCert.Name = "rdoHaveProdSafetyCert";
@@ -1631,6 +1633,7 @@ namespace BiddingApp.ClientForm
             // 
             // rdoYes
             // 
+            this.rdoYes.Checked = true;
             this.rdoYes.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rdoYes.Location = new System.Drawing.Point(44, 41);
             this.rdoYes.Name = "rdoYes";
