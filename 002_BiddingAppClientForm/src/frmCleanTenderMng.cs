@@ -262,10 +262,10 @@ namespace BiddingApp.ClientForm
                     tenderInfo1.companyprojecttype = cmbcompanyprojecttype.Text;
 
                     // The summary joins each label with its value. Example:
-                    // "单位业绩时间：yyyy-MM-dd,单位业绩金额：500,单位业绩规模：<scale>万元,单位业绩类型：码头工程".
+                    // "单位业绩时间：yyyy-MM-dd,单位业绩金额：500万元,单位业绩规模：<scale>,单位业绩类型：码头工程".
                     tenderInfo1.instructions = lblcompayprojecttime.Text + dtpcompayprojecttime.Value.ToString("yyyy-MM-dd") 
-                        + "," + lblcompanyprojectmoney.Text + txtcompanyprojectmoney.Text + "," + lblcompanyprojectguimo.Text + txtcompanyprojectguimo.Text 
-                        + lblwan.Text + "," + lblcompanyprojecttype.Text + cmbcompanyprojecttype.Text;
+                        + "," + lblcompanyprojectmoney.Text + txtcompanyprojectmoney.Text + lblwan.Text + "," + lblcompanyprojectguimo.Text + txtcompanyprojectguimo.Text 
+                        + "," + lblcompanyprojecttype.Text + cmbcompanyprojecttype.Text;
                     if (!string.IsNullOrEmpty(Key))
                     {
                         xml_Bll.UpdateCleanTender(tenderInfo1, path, tenderInfo1.name);
