@@ -262,10 +262,10 @@ namespace BiddingApp.ClientForm
                     tenderInfo1.companyprojecttype = cmbcompanyprojecttype.Text;
 
                     // The summary joins each label with its value. Example:
-                    // "单位业绩时间：yyyy-MM-dd,单位业绩金额：500,单位业绩规模：<scale>万元,单位业绩类型：码头工程".
+                    // "单位业绩时间：yyyy-MM-dd,单位业绩金额：500万元,单位业绩规模：<scale>,单位业绩类型：码头工程".
                     tenderInfo1.instructions = lblcompayprojecttime.Text + dtpcompayprojecttime.Value.ToString("yyyy-MM-dd") 
-                        + "," + lblcompanyprojectmoney.Text + txtcompanyprojectmoney.Text + "," + lblcompanyprojectguimo.Text + txtcompanyprojectguimo.Text 
-                        + lblwan.Text + "," + lblcompanyprojecttype.Text + cmbcompanyprojecttype.Text;
+                        + "," + lblcompanyprojectmoney.Text + txtcompanyprojectmoney.Text + lblwan.Text + "," + lblcompanyprojectguimo.Text + txtcompanyprojectguimo.Text 
+                        + "," + lblcompanyprojecttype.Text + cmbcompanyprojecttype.Text;
                     if (!string.IsNullOrEmpty(Key))
                     {
                         xml_Bll.UpdateCleanTender(tenderInfo1, path, tenderInfo1.name);
@@ -687,12 +687,13 @@ namespace BiddingApp.ClientForm
                         tabPcaiwufen.Text = "企业财务分";
                         tabPcaiwufen.Parent = tabControl1;
                         tabControl1.Enabled = true;
-
+                        txtcaiwufen.Text = cleanTender.caiwufen;
                         break;
                     case "企业信誉":
                         tabPcompanyxinyu.Text = "企业信誉";
                         tabPcompanyxinyu.Parent = tabControl1;
                         tabControl1.Enabled = true;
+                        cmbcompanyxinyu.Text = cleanTender.companyxinyu;
                         break;
                     case "项目负责人资质":
                         tabPheadzizhi.Text = "项目负责人资质";
@@ -792,9 +793,9 @@ namespace BiddingApp.ClientForm
             list.Add(new DictionaryEntry("11", "其他要求"));
             // Items must be empty before DataSource is set on a ComboBox.
             cmbCleanTenderOptions.Items.Clear();
-            cmbCleanTenderOptions.DataSource = list;
             cmbCleanTenderOptions.DisplayMember = "Value";
             cmbCleanTenderOptions.ValueMember = "Key";
+            cmbCleanTenderOptions.DataSource = list;
         }
 
         /// <summary>
@@ -1529,6 +1530,7 @@ namespace BiddingApp.ClientForm
             // 
             // rdozgHaveProdSafetyCert
             // 
+            this.rdozgHaveProdSafetyCert.Checked = true;
             this.rdozgHaveProdSafetyCert.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rdozgHaveProdSafetyCert.Location = new System.Drawing.Point(34, 89);
             this.rdozgHaveProdSafetyCert.Name = "rdozgHaveProdSafetyCert";
@@ -1598,6 +1600,7 @@ namespace BiddingApp.ClientForm
             // 
             // rdoHaveProdSafetyCert
             // 
+            this.rdoHaveProdSafetyCert.Checked = true;
             this.rdoHaveProdSafetyCert.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rdoHaveProdSafetyCert.Location = new System.Drawing.Point(44, 62);
             this.rdoHaveProdSafetyCert.Name = "rdoHaveProdSafetyCert";
@@ -1630,6 +1633,7 @@ namespace BiddingApp.ClientForm
             // 
             // rdoYes
             // 
+            this.rdoYes.Checked = true;
             this.rdoYes.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rdoYes.Location = new System.Drawing.Point(44, 41);
             this.rdoYes.Name = "rdoYes";
