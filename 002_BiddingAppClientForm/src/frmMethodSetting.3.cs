@@ -13,6 +13,7 @@ using System.Web;
 using System.Security.Cryptography;
 using System.Net.Mail;
 using ICSharpCode.SharpZipLib.Zip;
+using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml.Serialization;
 

@@ -8,6 +8,7 @@ using System.Xml;
 using System.IO;
 using System.Xml.XPath;
 using Velromex.Library.Common.Log;
+using System.ServiceModel;
 using System.Collections;
 using System.Xml.Schema;
 using BiddingApp.ClientForm;
