@@ -15,14 +15,13 @@ namespace BiddingApp.Tests
         private const string Saved = "保存清标配置项成功!";
 
         /// <summary>
-        /// Runs `open` and fills the dialogs it opens: 清标配置 with `fill`, 添加企业资质 with `zizhi`. Each is
-        /// filled after the helper's timer tick has returned, so the message boxes and the nested dialog the
-        /// clicks open are answered too. A failure inside closes the dialog and is thrown here.
+        /// Runs `open` and fills the dialogs it opens: 清标配置 with `fill`, 添加企业资质 with `zizhi`. Ui.Modal
+        /// posts each, so the message boxes and the nested dialog the clicks open are answered too. A failure inside closes the dialog and is thrown here.
         /// </summary>
         private static List<string> Drive(Action open, Action<Form> fill, Action<Form> zizhi = null)
         {
             ExceptionDispatchInfo failure = null;
-            List<string> messages = Ui.Modal(open, other: dlg => dlg.BeginInvoke(new Action(() =>
+            List<string> messages = Ui.Modal(open, other: dlg =>
             {
                 try
                 {
@@ -33,7 +32,7 @@ namespace BiddingApp.Tests
                     failure = failure ?? ExceptionDispatchInfo.Capture(ex);
                     dlg.Close();
                 }
-            })));
+            });
             failure?.Throw();
             return messages;
         }

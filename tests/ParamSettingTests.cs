@@ -48,9 +48,7 @@ namespace BiddingApp.Tests
                     editor(dlg);
                 }
             };
-            // Mono does not fire a timer again while its tick runs, so each window is answered from its own
-            // message loop; the windows it opens then still get answered.
-            return Ui.Modal(() => Ui.Click(Ui.Find<PictureBox>(screen, "pictureBox2")), other: dlg => dlg.BeginInvoke(answer, dlg));
+            return Ui.Modal(() => Ui.Click(Ui.Find<PictureBox>(screen, "pictureBox2")), other: answer);
         }
 
         private static TabPage Tab(frmParamSetting dlg, string name)

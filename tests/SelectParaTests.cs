@@ -28,11 +28,7 @@ namespace BiddingApp.Tests
                 XmlDocument config = new XmlDocument();
                 config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                 Uri address = new Uri(((XmlElement)config.SelectSingleNode("//client/endpoint")).GetAttribute("address"));
-                string repo = TestApp.Root;
-                while (!File.Exists(Path.Combine(repo, "BiddingApp.sln")))
-                {
-                    repo = Path.GetDirectoryName(repo);
-                }
+                string repo = TestApp.Repo();
                 string output = TestApp.Root.Substring(Path.Combine(repo, "tests").Length + 1);
                 string exe = Path.Combine(repo, "stubs", "TenderPlatformService", output, "TenderPlatformService.exe");
                 process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + address.Port) { UseShellExecute = false, RedirectStandardOutput = true });

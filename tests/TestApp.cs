@@ -27,18 +27,24 @@ namespace BiddingApp.Tests
         /// <summary>The output folder's File folder, reset to the shipped one.</summary>
         public static string ResetFiles()
         {
-            string seed = Root;
-            while (!File.Exists(Path.Combine(seed, "BiddingApp.sln")))
-            {
-                seed = Path.GetDirectoryName(seed);
-            }
             string target = Path.Combine(Root, "File");
             if (Directory.Exists(target))
             {
                 Directory.Delete(target, true);
             }
-            Copy(Path.Combine(seed, "002_BiddingAppClientForm", "File"), target);
+            Copy(Path.Combine(Repo(), "002_BiddingAppClientForm", "File"), target);
             return target;
+        }
+
+        /// <summary>The checkout the tests were built in.</summary>
+        public static string Repo()
+        {
+            string repo = Root;
+            while (!File.Exists(Path.Combine(repo, "BiddingApp.sln")))
+            {
+                repo = Path.GetDirectoryName(repo);
+            }
+            return repo;
         }
 
         public static string PathOf(params string[] parts)
