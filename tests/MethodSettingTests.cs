@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BiddingApp.BLL;
 using BiddingApp.ClientForm;
@@ -55,6 +56,49 @@ namespace BiddingApp.Tests
             Assert.True(Box<GroupBox>(again, "groupBox8").Visible);
             Assert.Equal("5", Box<TextBox>(again, "txtCount").Text);
             Assert.Equal(2, Box<ComboBox>(again, "comboBox1").SelectedIndex);
+        }
+
+        private static bool[] PassRuleBoxes(Form screen)
+        {
+            return new[] { "panel10", "panel8", "panel7", "panel11" }.Select(name => Box<Panel>(screen, name).Visible).ToArray();
+        }
+
+        [Fact]
+        public void ChoosingAPassRuleShowsItsOwnBoxAndItsNumberSaves()
+        {
+            TestApp.ResetFiles();
+            Form screen = Ui.OpenScreen("评标办法");
+            Box<RadioButton>(screen, "rdbDouble").Checked = true;
+            Assert.Equal(new[] { "保存成功！" }, Save(screen));
+
+            screen = Ui.OpenScreen("评标办法");
+            Assert.Equal(new[] { false, true, false, false }, PassRuleBoxes(screen));
+            Box<RadioButton>(screen, "rdbZongHeRuWei").Checked = true;
+            Assert.Equal(new[] { false, false, false, true }, PassRuleBoxes(screen));
+            Box<RadioButton>(screen, "rdbLimit").Checked = true;
+            Assert.Equal(new[] { true, false, false, false }, PassRuleBoxes(screen));
+            Box<TextBox>(screen, "txtCount").Text = "6";
+            Assert.Equal(new[] { "保存成功！" }, Save(screen));
+
+            MethodSetting page = new XmlBLL().GetMethodSetting(TestApp.PathOf("File", "Xml", "MethodSettingPage.xml"));
+            Assert.Equal(new[] { "2", "1", "6" }, new[] { page.isdouble, page.islimit, page.count });
+        }
+
+        [Fact]
+        public void PreviewShowsTheChapterPdfRegeneratedFromTheSavedSettings()
+        {
+            TestApp.ResetFiles();
+            Form screen = Ui.OpenScreen("评标办法");
+            Box<TextBox>(screen, "txtPerNum").Text = "9";
+            Save(screen);
+
+            string shown = null;
+            Ui.Modal(() => Ui.Click(Box<Button>(screen, "btnSee")), other: view =>
+            {
+                shown = Ui.Find<TextBox>(view, "txtContent").Text;
+                view.Close();
+            });
+            Assert.Contains("当专家组人数大于等于9人时", shown);
         }
 
         [Fact]

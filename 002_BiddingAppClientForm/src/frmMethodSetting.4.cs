@@ -511,6 +511,30 @@ namespace BiddingApp.ClientForm
             new frmCleanTenderMng().ShowDialog();
         }
 
+        /// <summary>
+        /// Each pass rule of the second envelope shows only its own panel, as DataBind does for the saved rule.
+        /// </summary>
+        private void rdbLimit_CheckedChanged(object sender, EventArgs e)
+        {
+            this.panel10.Visible = rdbLimit.Checked;
+            this.panel8.Visible = rdbHeGe.Checked;
+            this.panel7.Visible = rdbLimitScore.Checked;
+            this.panel11.Visible = rdbZongHeRuWei.Checked;
+        }
+
+        /// <summary>
+        /// 预览: regenerates this chapter's PDF and shows it in frmView.
+        /// </summary>
+        private void btnSee_Click(object sender, EventArgs e)
+        {
+            SysMenu menu = this.Tag as SysMenu;
+            this.GeneratePdf(menu);
+            frmView form = new frmView();
+            form.FileName = menu.File;
+            form.PdfFileName = menu.PdfFile;
+            form.ShowDialog();
+        }
+
         
         /// <summary>
         /// Rebuilds this page's PDF from its HTML and always reports success.

@@ -175,6 +175,7 @@ namespace BiddingApp.ClientForm
             this.btnSee.TabIndex = 2;
             this.btnSee.Text = "预览";
             this.btnSee.UseVisualStyleBackColor = true;
+            this.btnSee.Click += new System.EventHandler(this.btnSee_Click);
             // 
             // label102
             // 
@@ -757,6 +758,7 @@ namespace BiddingApp.ClientForm
             this.rdbLimit.TabStop = true;
             this.rdbLimit.Text = "按入围数量";
             this.rdbLimit.UseVisualStyleBackColor = true;
+            this.rdbLimit.CheckedChanged += new System.EventHandler(this.rdbLimit_CheckedChanged);
             // 
             // rdbHeGe
             // 
@@ -767,6 +769,7 @@ namespace BiddingApp.ClientForm
             this.rdbHeGe.TabStop = true;
             this.rdbHeGe.Text = "合格制";
             this.rdbHeGe.UseVisualStyleBackColor = true;
+            this.rdbHeGe.CheckedChanged += new System.EventHandler(this.rdbLimit_CheckedChanged);
             // 
             // rdbLimitScore
             // 
@@ -777,6 +780,7 @@ namespace BiddingApp.ClientForm
             this.rdbLimitScore.TabStop = true;
             this.rdbLimitScore.Text = "按入围分数";
             this.rdbLimitScore.UseVisualStyleBackColor = true;
+            this.rdbLimitScore.CheckedChanged += new System.EventHandler(this.rdbLimit_CheckedChanged);
             // 
             // rdbZongHeRuWei
             // 
@@ -787,6 +791,7 @@ namespace BiddingApp.ClientForm
             this.rdbZongHeRuWei.TabStop = true;
             this.rdbZongHeRuWei.Text = "按入围分数和数量";
             this.rdbZongHeRuWei.UseVisualStyleBackColor = true;
+            this.rdbZongHeRuWei.CheckedChanged += new System.EventHandler(this.rdbLimit_CheckedChanged);
             // 
             // label32
             // 

@@ -25,7 +25,7 @@ namespace BiddingApp.ClientForm
 
         private void frmView_Load(object sender, EventArgs e)
         {
-            string pdf = GetPath("File\\Pdf\\" + this.PdfFileName);
+            string pdf = GetPath(Path.Combine("File", "Pdf", this.PdfFileName));
             string file = GetPath((this.FileName.ToLower().EndsWith("htm") || this.FileName.ToLower().EndsWith("html") ? "File\\Html\\" : "File\\Doc\\") + this.FileName);
             try
             {
