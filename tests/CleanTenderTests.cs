@@ -94,10 +94,12 @@ namespace BiddingApp.Tests
             Assert.Equal(2, Nodes().Split(new[] { "<node " }, StringSplitOptions.None).Length - 1);
         }
 
-        [Fact]
-        public void QualificationsAddedAndDeletedAreSavedAndShownAgainByName()
+        /// <summary>
+        /// From 评标办法's 清标配置: three qualifications added through frmCompanyZiZhi, the row `row` chosen and
+        /// deleted, then 保存.
+        /// </summary>
+        private static void AddThreeQualificationsAndDelete(int row)
         {
-            TestApp.ResetFiles();
             Button button = Ui.Find<Button>(Ui.OpenScreen("评标办法"), "btnCleanTender");
             Action<Form> zizhi = dlg =>
             {
@@ -115,11 +117,17 @@ namespace BiddingApp.Tests
                 // 企业资质 is the kind the dialog opens with; its page is there without choosing it.
                 Ui.Click(Ui.Find<Button>(dlg, "btnAddZiZhi"));
                 DataGridView grid = Ui.Find<DataGridView>(dlg, "dgvCompanyZiZhi");
-                grid.ClearSelection();
-                grid.Rows[1].Selected = true;
+                grid.CurrentCell = grid.Rows[row].Cells[0];
                 Ui.Click(Ui.Find<Button>(dlg, "btnDelZiZhi"));
                 Save(dlg);
             }, zizhi);
+        }
+
+        [Fact]
+        public void QualificationsAddedAndDeletedAreSavedAndShownAgainByName()
+        {
+            TestApp.ResetFiles();
+            AddThreeQualificationsAndDelete(1);
 
             CleanTenderInfo node = Node("企业资质");
             Assert.Equal("公路工程施工总承包,一级;市政公用工程,三级;", node.companyzizhi);
@@ -133,6 +141,14 @@ namespace BiddingApp.Tests
             }));
             Assert.Equal(new[] { "公路工程施工总承包/一级", "市政公用工程/三级" }, shown);
             Assert.Equal("公路工程施工总承包,一级;市政公用工程,三级;", Node("企业资质").companyzizhi);
+        }
+
+        [Fact]
+        public void DeletingTheLastQualificationKeepsTheOthers()
+        {
+            TestApp.ResetFiles();
+            AddThreeQualificationsAndDelete(2);
+            Assert.Equal("公路工程施工总承包,一级;港口与航道工程,二级;", Node("企业资质").companyzizhi);
         }
 
         [Fact]

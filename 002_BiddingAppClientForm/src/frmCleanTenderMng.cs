@@ -939,15 +939,20 @@ namespace BiddingApp.ClientForm
         /// <param name="e"></param>
         private void btnDelZiZhi_Click(object sender, EventArgs e)
         {
-            // Rows are removed from the last index down, so removing a row never shifts an index
-            // that has not been visited yet.
+            // The selected rows are collected before any is removed: removing a row selects the
+            // row that becomes current, which was not chosen for deletion.
+            List<DataGridViewRow> selected = new List<DataGridViewRow>();
             for (int i = this.dgvCompanyZiZhi.Rows.Count - 1; i >= 0; i--)
             {
                 DataGridViewRow item = this.dgvCompanyZiZhi.Rows[i];
                 if (item.Selected == true)
                 {
-                    dgvCompanyZiZhi.Rows.Remove(item);
+                    selected.Add(item);
                 }
+            }
+            foreach (DataGridViewRow item in selected)
+            {
+                dgvCompanyZiZhi.Rows.Remove(item);
             }
         }
 
