@@ -63,9 +63,9 @@ namespace BiddingApp.Tests
         }
 
         [Fact]
-        public void RegenerateMakesEveryChaptersPdfAndReloadsTheTree()
+        public void RegenerateMakesEveryChaptersPdfReadyToSealAndReloadsTheTree()
         {
-            TestApp.ResetFiles();
+            Chapters();
             Form screen = Ui.OpenScreen("签章生成");
 
             Assert.Equal(new[] { "重新生成成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnGen"))));
@@ -74,6 +74,10 @@ namespace BiddingApp.Tests
             Assert.Equal(6, Ui.PdfPages(TestApp.PathOf("File", "Pdf", "TenderFormat.pdf")));
             Assert.Contains("评标办法前附表", Ui.PdfText(TestApp.PathOf("File", "Pdf", "BidMethodAll.pdf")));
             Assert.Equal(3, Ui.Find<TreeView>(screen, "tvMenu").Nodes[0].Nodes.Count);
+
+            Assert.Equal(new[] { "签章成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnBatch"))));
+            Assert.All(new[] { "pbTrialMethod.pdf", "zb.pdf", "TenderFormat.pdf" },
+                pdf => Assert.Contains("印章", Ui.PdfText(TestApp.PathOf("File", "Pdf", pdf))));
         }
 
         [Fact]

@@ -36,6 +36,8 @@ namespace BiddingApp.Tests
             {
                 form.MergePDFFiles(parts, merged);
             }
+            // Released at once, so it can be sealed right after the merge.
+            File.Open(merged, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 
             Assert.Equal(2, Ui.PdfPages(merged));
             string text = Ui.PdfText(merged);

@@ -1029,16 +1029,17 @@ namespace BiddingApp.ClientForm
         {
             // Pages are copied in list order, each onto a new page of its own size.
             iTextSharp.text.Document document = new iTextSharp.text.Document();
+            FileStream stream = null;
             try
             {
                 PdfWriter writer = null;
                 if (File.Exists(outMergeFile))
                 {
-                    writer = PdfWriter.GetInstance(document, new FileStream(outMergeFile, FileMode.Append));
+                    writer = PdfWriter.GetInstance(document, stream = new FileStream(outMergeFile, FileMode.Append));
                 }
                 else
                 {
-                    writer = PdfWriter.GetInstance(document, new FileStream(outMergeFile, FileMode.Create));
+                    writer = PdfWriter.GetInstance(document, stream = new FileStream(outMergeFile, FileMode.Create));
                 }
 
 
@@ -1074,6 +1075,14 @@ namespace BiddingApp.ClientForm
             {
                 document.Close();
                 AlertForm(ex.Message);
+            }
+            finally
+            {
+                // The writer leaves its stream open, so the merged file is released here.
+                if (stream != null)
+                {
+                    stream.Close();
+                }
             }
         }
 
