@@ -113,6 +113,20 @@ namespace BiddingApp.Tests
         }
 
         [Fact]
+        public void ProjectInfoShowsTheSavedProjectAndSaveKeepsIt()
+        {
+            string[] names = { "项目编码", "项目名称", "标段编号", "标段名称", "建设单位", "招标代理" };
+            string[] saved = { "XM2024001", "滨江路改造工程", "BJL-SG01", "滨江路改造工程施工一标段", "某某市城市建设投资有限公司", "某某工程咨询有限公司" };
+            TestApp.ResetFiles();
+            new BiddingApp.BLL.XmlBLL().SavePrjData(TestApp.PathOf("File", "Xml", "ProMenu.xml"), names.Zip(saved, (name, value) => new { name, value }).ToDictionary(x => x.name, x => x.value));
+            frmCreate screen = (frmCreate)Ui.OpenScreen("项目信息");
+            Assert.Equal(saved, new[] { screen.txtPrjNo, screen.txtPrjName, screen.txtParaNo, screen.txtParaName, screen.txtConstructCorp, screen.txtDelegate }.Select(t => t.Text));
+
+            Assert.Equal(new[] { "保存成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnSave"))));
+            Assert.Equal(saved, Values("ProMenu.xml", "field", names));
+        }
+
+        [Fact]
         public void ProjectInfoTakesTheChosenSectionAndSavesIt()
         {
             frmCreate screen = (frmCreate)Open("项目信息", CertificateA);

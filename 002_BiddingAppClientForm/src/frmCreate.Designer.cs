@@ -168,6 +168,7 @@ namespace BiddingApp.ClientForm
             this.Controls.Add(this.label1);
             this.Name = "frmCreate";
             this.Text = "项目信息";
+            this.Load += new System.EventHandler(this.frmCreate_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

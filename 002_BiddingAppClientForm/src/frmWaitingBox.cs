@@ -25,10 +25,10 @@ namespace BiddingApp.ClientForm
             this.lblMessage.TextAlign = ContentAlignment.MiddleCenter;
             base.ClientSize = new Size(260, 70);
             base.Controls.Add(this.lblMessage);
-            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            // Neither TopMost nor a tool window: a window manager keeps those above the messages and dialogs shown meanwhile.
+            base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.ControlBox = false;
             base.ShowInTaskbar = false;
-            base.TopMost = true;
             base.Name = "frmWaitingBox";
             this.Text = "提示";
             base.ResumeLayout(false);
