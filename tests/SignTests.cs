@@ -23,6 +23,12 @@ namespace BiddingApp.Tests
             }
         }
 
+        private static void AssertEveryChapterSealed()
+        {
+            Assert.All(new[] { "pbTrialMethod.pdf", "zb.pdf", "TenderFormat.pdf" },
+                pdf => Assert.Contains("印章", Ui.PdfText(TestApp.PathOf("File", "Pdf", pdf))));
+        }
+
         private static string Viewer(Form screen)
         {
             return Ui.Find<Control>(screen, "axActiveX1").Controls[0].Text;
@@ -49,8 +55,7 @@ namespace BiddingApp.Tests
 
             Assert.Equal(new[] { "签章成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnBatch"))));
 
-            Assert.All(new[] { "pbTrialMethod.pdf", "zb.pdf", "TenderFormat.pdf" },
-                pdf => Assert.Contains("印章", Ui.PdfText(TestApp.PathOf("File", "Pdf", pdf))));
+            AssertEveryChapterSealed();
         }
 
         [Fact]
@@ -76,8 +81,7 @@ namespace BiddingApp.Tests
             Assert.Equal(3, Ui.Find<TreeView>(screen, "tvMenu").Nodes[0].Nodes.Count);
 
             Assert.Equal(new[] { "签章成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnBatch"))));
-            Assert.All(new[] { "pbTrialMethod.pdf", "zb.pdf", "TenderFormat.pdf" },
-                pdf => Assert.Contains("印章", Ui.PdfText(TestApp.PathOf("File", "Pdf", pdf))));
+            AssertEveryChapterSealed();
         }
 
         [Fact]
