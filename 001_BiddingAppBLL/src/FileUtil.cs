@@ -20,7 +20,7 @@ namespace BiddingApp.BLL
         {
             if (!File.Exists(path))
             {
-                File.Create(path);
+                File.Create(path).Close();
             }
         }
         /// <summary>
@@ -77,9 +77,13 @@ namespace BiddingApp.BLL
             catch (Exception ee)
             {
                 MessageBox.Show(ee.ToString());
+                throw;
             }
-            stream.Finish();
-            stream.Close();
+            finally
+            {
+                stream.Finish();
+                stream.Close();
+            }
         }
         private static void CreateZipFiles(string sourceFilePath, ZipOutputStream zipStream, string staticFile)
         {
@@ -97,7 +101,7 @@ namespace BiddingApp.BLL
                     }
                     else
                     {
-                        tempFile = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                        tempFile = file.Substring(staticFile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         byte[] buffers = new byte[0];
                         ZipEntry entry = new ZipEntry(tempFile + "\\");
                         entry.DateTime = System.DateTime.Now;
@@ -146,7 +150,7 @@ namespace BiddingApp.BLL
                 {
                     continue;
                 }
-                Directory.CreateDirectory(directoryName);
+                Directory.CreateDirectory(Path.GetDirectoryName(toPath + theEntry.Name));
                 if (fileName != String.Empty)
                 {
                     FileStream streamWriter = File.Create(toPath + theEntry.Name);
@@ -195,7 +199,7 @@ namespace BiddingApp.BLL
                     ZipEntry theEntry = null;
                     while ((theEntry = s.GetNextEntry()) != null)
                     {
-                        string strDir = fileDir + "\\" + theEntry.Name;
+                        string strDir = fileDir + "\\" + theEntry.Name.Replace('/', '\\');
                         if (!IsInsideDir(fileDir, strDir))
                         {
                             continue;
@@ -213,7 +217,7 @@ namespace BiddingApp.BLL
                         else//否则解压文件
                         {
 
-                            using (FileStream streamWriter = new FileStream(fileDir + "\\" + theEntry.Name, FileMode.Create, FileAccess.Write))
+                            using (FileStream streamWriter = new FileStream(strDir, FileMode.Create, FileAccess.Write))
                             {
                                 int size = 2048;
                                 byte[] data = new byte[2048];
@@ -226,7 +230,7 @@ namespace BiddingApp.BLL
                                     }
                                     catch (Exception ex2)
                                     {
-                                        size = 0;
+                                        throw;
                                     }
                                 } while (size > 0);
                             }
@@ -322,13 +326,15 @@ namespace BiddingApp.BLL
         /// <returns></returns>
         public static void DesEncryptFile(string m_InFilePath, string m_OutFilePath, string strEncrKey)
         {
+            FileStream fs = null;
+            FileStream ofs = null;
             try
             {
                 byte[] m_Key = null;
                 byte[] m_IV = { 0x12, 0x34, 0x56, 0x78, 0x90, 0xAB, 0xCD, 0xEF };
                 m_Key = Encoding.UTF8.GetBytes(strEncrKey.Substring(0, 8));
-                FileStream fs = new FileStream(m_InFilePath, FileMode.Open, FileAccess.Read);
-                FileStream ofs = new FileStream(m_OutFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream(m_InFilePath, FileMode.Open, FileAccess.Read);
+                ofs = new FileStream(m_OutFilePath, FileMode.OpenOrCreate, FileAccess.Write);
                 ofs.SetLength(0);
                 byte[] bs = new byte[100];
                 long lPosition = 0;
@@ -354,9 +360,10 @@ namespace BiddingApp.BLL
                 ofs.Close();
                 fs.Close();
             }
-            catch (Exception ex)
+            finally
             {
-
+                if (ofs != null) ofs.Close();
+                if (fs != null) fs.Close();
             }
         }
 
@@ -369,13 +376,15 @@ namespace BiddingApp.BLL
         /// <returns></returns>
         public static void DesDecryptFile(string m_InFilePath, string m_OutFilePath, string sDecrKey)
         {
+            FileStream fs = null;
+            FileStream ofs = null;
             try
             {
                 byte[] m_Key = null;
                 byte[] m_IV = { 0x12, 0x34, 0x56, 0x78, 0x90, 0xAB, 0xCD, 0xEF };
                 m_Key = Encoding.UTF8.GetBytes(sDecrKey.Substring(0, 8));
-                FileStream fs = new FileStream(m_InFilePath, FileMode.Open, FileAccess.Read);
-                FileStream ofs = new FileStream(m_OutFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream(m_InFilePath, FileMode.Open, FileAccess.Read);
+                ofs = new FileStream(m_OutFilePath, FileMode.OpenOrCreate, FileAccess.Write);
                 ofs.SetLength(0);
                 byte[] bs = new byte[100];
                 long lPosition = 0;
@@ -397,9 +406,10 @@ namespace BiddingApp.BLL
                 ofs.Close();
                 fs.Close();
             }
-            catch
+            finally
             {
-
+                if (ofs != null) ofs.Close();
+                if (fs != null) fs.Close();
             }
         }
 

@@ -119,6 +119,7 @@ namespace BiddingApp.BLL
                 {
                     xmlNode.Attributes["haveChildren"].Value = "true";
                     int childCount = xmlNode.ChildNodes.Count;
+                    while (xmlNode.SelectSingleNode("child[@id='" + parentId + "0" + childCount + "']") != null) childCount++;
                     XmlElement xmlEle = doc.CreateElement("child");
                     xmlEle.SetAttribute("id", parentId.ToString() + "0" + childCount++);
                     xmlEle.SetAttribute("img", string.Empty);

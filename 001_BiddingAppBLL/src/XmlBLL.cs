@@ -315,11 +315,9 @@ namespace BiddingApp.BLL
         /// <returns></returns>
         public bool IsAttribute(XmlNode node, string Attribute)
         {
-            // The leading "//" makes the query start at the document root rather than at the
-            // parent. The result covers every element with this name in the file, not just the
-            // passed node.
-            string arrt = "//" + node.Name + "[" + Attribute + "]";
-            XmlNode newNode = node.ParentNode.SelectSingleNode(arrt);
+            // The self axis tests the passed node alone.
+            string arrt = "self::" + node.Name + "[" + Attribute + "]";
+            XmlNode newNode = node.SelectSingleNode(arrt);
             if (newNode == null)
             {
                 return false;
@@ -503,6 +501,7 @@ namespace BiddingApp.BLL
                 node.Attributes["designid"].Value = model.orgDesignID;
                 node.Attributes["itemtype"].Value = model.itemtype;
                 node.Attributes["isfirst"].Value = model.isfirst;
+                node.Attributes["isscore"].Value = model.isscore;
                 node.Attributes["no"].Value = model.NO;
                 document.Save(path);
 
@@ -987,17 +986,6 @@ namespace BiddingApp.BLL
             document.Load(path);
             foreach (Data data in list)
             {
-                string FilePath = document.SelectSingleNode("//info/field[@name='" + data.Name + "']").InnerText;
-                if (!string.IsNullOrEmpty(FilePath))
-                {
-                    try
-                    {
-                        System.IO.File.Delete(FilePath);
-                    }
-                    catch
-                    {
-                    }
-                }
                 XmlNode node = document.SelectSingleNode("//info/field[@name='" + data.Name + "']");
                 node.Attributes["name"].Value = data.Name;
                 node.Attributes["readonly"].Value = data.ReadOnly.ToString();
@@ -1754,17 +1742,6 @@ namespace BiddingApp.BLL
             document.Load(path);
             foreach (Data data in list)
             {
-                string FilePath = document.SelectSingleNode("//info/node[@name='" + data.Name + "']").InnerText;
-                if (!string.IsNullOrEmpty(FilePath))
-                {
-                    try
-                    {
-                        System.IO.File.Delete(FilePath);
-                    }
-                    catch
-                    {
-                    }    
-
                 XmlNode node = document.SelectSingleNode("//info/node[@name='" + data.Name + "']");
 
                 node.Attributes["name"].Value = data.Name.ToString();
@@ -1773,7 +1750,6 @@ namespace BiddingApp.BLL
                 node.Attributes["isshow"].Value = data.Value.ToString();
 
                 document.Save(path);
-            }
             }
         }
 
@@ -1983,7 +1959,7 @@ namespace BiddingApp.BLL
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -2136,7 +2112,7 @@ namespace BiddingApp.BLL
                 {
                     ProjectInfo projectInfo = new ProjectInfo();
                     if (XmlHelper.isAttribute(node,
-                        "//data[@ID and @PactName and @PactProjPlace and @SenderName and @SenderAddress and @SenderPhone and @SignPactPrice and @BeginDate and @CompleteDate and @BearJob and @ProjQuailty and @ProjManager and @TechPrincip and @MonitorPhone and @PactProjRemark ]"))
+                        "@ID and @PactName and @PactProjPlace and @SenderName and @SenderAddress and @SenderPhone and @SignPactPrice and @BeginDate and @CompleteDate and @BearJob and @ProjQuailty and @ProjManager and @TechPrincip and @MonitorPhone and @PactProjRemark"))
                     {
                         projectInfo.ID = node.Attributes["ID"].Value;
                         projectInfo.PactName = node.Attributes["PactName"].Value;
@@ -2180,7 +2156,7 @@ namespace BiddingApp.BLL
                 {
                     TenderProjectInfo projectInfo = new TenderProjectInfo();
                     if (XmlHelper.isAttribute(node,
-                        "//data[@ID and @contractno and @prjaddress and @SenderName and @SenderAddress and @SenderPhone and @contractprice and @begintime and @finishtime and @BearJob and @quajudgeresult and @prjmanager and @techsuperemp and @MonitorPhone and @prjintroduce ]"))
+                        "@ID and @contractno and @prjaddress and @SenderName and @SenderAddress and @SenderPhone and @contractprice and @begintime and @finishtime and @BearJob and @quajudgeresult and @prjmanager and @techsuperemp and @MonitorPhone and @prjintroduce"))
                     {
                         projectInfo.ID = node.Attributes["ID"].Value;
                         projectInfo.contractno = node.Attributes["contractno"].Value;
@@ -2189,8 +2165,9 @@ namespace BiddingApp.BLL
                         projectInfo.SenderAddress = node.Attributes["SenderAddress"].Value;
                         projectInfo.SenderPhone = node.Attributes["SenderPhone"].Value;
                         // contractprice is parsed with the current culture's decimal format. An
-                        // empty or non-numeric value throws and ends the list there.
-                        projectInfo.contractprice =new decimal?( Convert.ToDecimal( node.Attributes["contractprice"].Value));
+                        // empty or non-numeric value leaves it null.
+                        decimal contractprice;
+                        projectInfo.contractprice = decimal.TryParse(node.Attributes["contractprice"].Value, out contractprice) ? contractprice : (decimal?)null;
                         projectInfo.begintime = node.Attributes["begintime"].Value;
                         projectInfo.finishtime = node.Attributes["finishtime"].Value;
                         projectInfo.BearJob = node.Attributes["BearJob"].Value;
@@ -2393,7 +2370,7 @@ namespace BiddingApp.BLL
                 {
                     LastFiveYearProj projectInfo = new LastFiveYearProj();
                     if (XmlHelper.isAttribute(node,
-                        "//data[@id and @contractno and @prjaddress  and @SenderName and @SenderAddress and  @SenderPhone and @contractprice and @begintime and @finishtime  and @BearJob and @quajudgeresult  and @prjmanager and @techsuperemp and @MonitorPhone and @prjintroduce ]"))
+                        "@id and @contractno and @prjaddress  and @SenderName and @SenderAddress and  @SenderPhone and @contractprice and @begintime and @finishtime  and @BearJob and @quajudgeresult  and @prjmanager and @techsuperemp and @MonitorPhone and @prjintroduce"))
                     {
                         projectInfo.ID = node.Attributes["id"].Value;
                         projectInfo.contractno = node.Attributes["contractno"].Value;
@@ -2440,7 +2417,7 @@ namespace BiddingApp.BLL
                         if (x1 == null)
                         {
                             XmlElement xmlele = xmldoc.CreateElement("data");
-                            xmlele.SetAttribute("ID", prolst[i].ID);
+                            xmlele.SetAttribute("id", prolst[i].ID);
                             xmlele.SetAttribute("contractno", prolst[i].PactName);
                             xmlele.SetAttribute("prjaddress", prolst[i].PactProjPlace);
                             xmlele.SetAttribute("SenderName", prolst[i].SenderName);
@@ -2764,10 +2741,8 @@ namespace BiddingApp.BLL
                 foreach (XmlNode node in nodes)
                 {
                     CleanTenderInfo cti = new CleanTenderInfo();
-                    // The attribute check and the reads below use different spellings of the
-                    // company qualification attribute (compnayzizhi vs companyzizhi). A node is
-                    // listed only if the check query finds a match.
-                    if (XmlHelper.isAttribute(node, "//node[@name and @compnayzizhi and @companyprojectmoney and @compayprojecttime and @companyprojectguimo and @companyprojecttype and @yingyezhizhao and @anquanxuke and @caiwufen and @companyxinyu and @pmzizhi and @pzzizhi and @pmprojecttime and @pmprojectmoney and @pmprojectguimo and @pmprojecttype and @pzprojecttime and @pzprojectmoney and @pzprojectguimo and @pzprojecttype and @pmprojecting and @safeperson and @other and @instructions  ]"))
+                    // A node is listed only if it carries every attribute read below.
+                    if (XmlHelper.isAttribute(node, "@name and @companyzizhi and @companyprojectmoney and @compayprojecttime and @companyprojectguimo and @companyprojecttype and @yingyezhizhao and @anquanxuke and @caiwufen and @companyxinyu and @pmzizhi and @pzzizhi and @pmprojecttime and @pmprojectmoney and @pmprojectguimo and @pmprojecttype and @pzprojecttime and @pzprojectmoney and @pzprojectguimo and @pzprojecttype and @pmprojecting and @safeperson and @other and @instructions"))
                     {
                         cti.name = node.Attributes["name"].Value;
                         cti.companyzizhi = node.Attributes["companyzizhi"].Value;

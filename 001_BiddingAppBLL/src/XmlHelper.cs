@@ -297,8 +297,6 @@ namespace BiddingApp.BLL
             foreach (XmlNode node in nodeList)
             {
                 Data data = new Data();
-                // isAttribute tests with an absolute // path, so its answer covers the whole
-                // document rather than this node alone.
                 if (isAttribute(node, "@name"))//添加名称
                 {
                     data.Name = Convert.ToString(node.Attributes["name"].Value);
@@ -842,11 +840,10 @@ namespace BiddingApp.BLL
         /// <returns></returns>
         public static bool isAttribute(XmlNode node, params string[] Attributes)
         {
-            // {"@name","@readonly"} builds "//field[@name and @readonly]", so each entry must be
-            // an XPath predicate. The result is true if any element with this name anywhere in the
-            // document meets all of them.
-            string strEmp = "//" + node.Name + "[" + string.Join(" and ", Attributes) + "]";
-            XmlNode nodes = node.ParentNode.SelectSingleNode(strEmp);
+            // {"@name","@readonly"} builds "self::field[@name and @readonly]", so each entry must be
+            // an XPath predicate. The result is true if this node meets all of them.
+            string strEmp = "self::" + node.Name + "[" + string.Join(" and ", Attributes) + "]";
+            XmlNode nodes = node.SelectSingleNode(strEmp);
             if (nodes == null)
             {
                 return false;
@@ -864,10 +861,10 @@ namespace BiddingApp.BLL
         /// <returns></returns>
         public static bool isAttribute(XmlNode node, string Attribute)
         {
-            // "@flie" builds "//field[@flie]". The result is true if any element with this name
-            // anywhere in the document has that attribute.
-            string strEmp = "//" + node.Name + "[" + Attribute + "]";
-            XmlNode nodes = node.ParentNode.SelectSingleNode(strEmp);
+            // "@flie" builds "self::field[@flie]". The result is true if this node has that
+            // attribute.
+            string strEmp = "self::" + node.Name + "[" + Attribute + "]";
+            XmlNode nodes = node.SelectSingleNode(strEmp);
             if (nodes == null)
             {
                 return false;

@@ -420,6 +420,11 @@ namespace BiddingApp.Entity
             }
         }
 
+        public override int GetHashCode()
+        {
+            return (AttachmentID ?? string.Empty).GetHashCode();
+        }
+
         /// <summary>
         /// 附件类型名称
         /// </summary>

@@ -82,5 +82,10 @@ namespace BiddingApp.Entity
             }
             return target.RecID == this.RecID;
         }
+
+        public override int GetHashCode()
+        {
+            return (RecID ?? string.Empty).GetHashCode();
+        }
     }
 }

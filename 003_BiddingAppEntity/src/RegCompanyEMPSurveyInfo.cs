@@ -254,6 +254,11 @@ namespace BiddingApp.Entity
 			return info.RecID == this.RecID;
 		}
 
+		public override int GetHashCode()
+		{
+			return (RecID ?? string.Empty).GetHashCode();
+		}
+
 		/// <summary>
 		/// These backing fields are what [Serializable] formatters write, so renaming them breaks
 		/// data already serialized that way.

@@ -143,6 +143,11 @@ namespace BiddingApp.Entity
 			return info.RecID == this.RecID;
 		}
 
+		public override int GetHashCode()
+		{
+			return (RecID ?? string.Empty).GetHashCode();
+		}
+
 		private string _RecID;
 		private string _CompanyID;
 		private string _EQUIPMENTNAME;

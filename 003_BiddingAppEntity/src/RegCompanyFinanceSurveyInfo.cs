@@ -599,5 +599,10 @@ namespace BiddingApp.Entity
             // are unequal. Two null keys are equal.
             return rr.RecID == RecID;
         }
+
+        public override int GetHashCode()
+        {
+            return (RecID ?? string.Empty).GetHashCode();
+        }
     }
 }

@@ -126,6 +126,11 @@ namespace BiddingApp.Entity
             }
             return rr.RecID == RecID;
         }
+
+        public override int GetHashCode()
+        {
+            return (RecID ?? string.Empty).GetHashCode();
+        }
     }
 
 }

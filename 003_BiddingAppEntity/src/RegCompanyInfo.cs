@@ -649,6 +649,11 @@ namespace BiddingApp.Entity
       return companyInfo.CompanyID == this.CompanyID;
     }
 
+    public override int GetHashCode()
+    {
+        return (CompanyID ?? string.Empty).GetHashCode();
+    }
+
     /// <summary>
     /// These four values are [DataMember] and are serialized with the rest, but they have no column
     /// constant. CompanyTypeName, LAWDELEGATEFUNCNAME and TECHPERSONFUNCNAME sit beside

@@ -152,6 +152,11 @@ namespace BiddingApp.Entity
                 return other.VersionID == this.VersionID;
             }
         }
+
+        public override int GetHashCode()
+        {
+            return (VersionID ?? string.Empty).GetHashCode();
+        }
         #endregion
     }
     #endregion

@@ -57,20 +57,19 @@ namespace BiddingApp.BLL.Utilt
         /// <returns>HMAC 签名前20个字节的Base64字符串</returns>
         public static string GenerateHmacSm3Signature(string secretKey, string message)
         {
-            // HMAC.Create() with no name returns the framework's default HMACSHA1, whose 20-byte
-            // output the copy below takes in full.
-            using (HMAC hmac = HMAC.Create())
-            {
-                byte[] secretBytes = Encoding.UTF8.GetBytes(secretKey);
-                byte[] messageBytes = Encoding.UTF8.GetBytes(message);
+            // HMac over SM3 gives a 32-byte MAC, of which the copy below takes the first 20 bytes.
+            HMac hmac = new HMac(new SM3Digest());
+            byte[] secretBytes = Encoding.UTF8.GetBytes(secretKey);
+            byte[] messageBytes = Encoding.UTF8.GetBytes(message);
 
-                hmac.Key = secretBytes;
-                byte[] signature = hmac.ComputeHash(messageBytes);
+            hmac.Init(new KeyParameter(secretBytes));
+            hmac.BlockUpdate(messageBytes, 0, messageBytes.Length);
+            byte[] signature = new byte[hmac.GetMacSize()];
+            hmac.DoFinal(signature, 0);
 
-                byte[] byteHmacSM3Sub = new byte[20];
-                Array.Copy(signature, 0, byteHmacSM3Sub, 0,20);
-                return Convert.ToBase64String(byteHmacSM3Sub);
-            }
+            byte[] byteHmacSM3Sub = new byte[20];
+            Array.Copy(signature, 0, byteHmacSM3Sub, 0,20);
+            return Convert.ToBase64String(byteHmacSM3Sub);
         }
         /// <summary>
         /// 签名字符串，用于签名带业务专属的签名字段[2.2 注意事项]。
