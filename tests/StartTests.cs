@@ -38,6 +38,12 @@ namespace BiddingApp.Tests
             }
             // Released at once, so it can be sealed right after the merge.
             File.Open(merged, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            long length = new FileInfo(merged).Length;
+            using (BaseForm form = new BaseForm())
+            {
+                form.MergePDFFiles(parts, merged);
+            }
+            Assert.Equal(length, new FileInfo(merged).Length);
 
             Assert.Equal(2, Ui.PdfPages(merged));
             string text = Ui.PdfText(merged);

@@ -380,6 +380,7 @@ namespace BiddingApp.ClientForm
             HtmlDocument doc = web.Document;
             XmlDocument xdoc = new XmlDocument();
             int startIndex = 0;
+            int offset = 0;
             string value = "";
             try
             {
@@ -388,7 +389,7 @@ namespace BiddingApp.ClientForm
                     //读取<xxx]中的开始标示.
                     xdoc.LoadXml(m.Value);
 
-                    if (startIndex < doc.GetElementsByTagName("input").Count)
+                    if (startIndex < doc.GetElementsByTagName(type).Count)
                     {
                         // Reads the current value, including what the user typed, not the value in
                         // the original markup.
@@ -410,9 +411,10 @@ namespace BiddingApp.ClientForm
                             xdoc.SelectSingleNode("//" + type).InnerText = value;
                         }
 
-                        // Replace swaps every occurrence of the same tag text, so two identical
-                        // tags both take the value of the first.
-                        html = html.Replace(m.Value, xdoc.OuterXml);
+                        // Only this match is swapped, so two identical tags keep their own values;
+                        // offset follows the length the earlier swaps added.
+                        html = html.Remove(m.Index + offset, m.Length).Insert(m.Index + offset, xdoc.OuterXml);
+                        offset += xdoc.OuterXml.Length - m.Length;
                         startIndex++;
                     }
                 }
@@ -592,16 +594,29 @@ namespace BiddingApp.ClientForm
                 WriteLog(ex); 
                 String url = path; //你的要转为pdf的html页面连接地址
                 // LoadFromHTML runs on its own STA thread, because the HTML loader needs a
-                // single-threaded apartment; Join blocks the calling thread until loading ends.
+                // single-threaded apartment; Join blocks the calling thread until loading ends,
+                // and a load error is rethrown here.
+                Exception loadError = null;
                 Thread td = new Thread(delegate ()
                 {
-                    doc.LoadFromHTML(url, false, true, true);
-                    ex = new Exception("转pdf3");
-                    WriteLog(ex);
+                    try
+                    {
+                        doc.LoadFromHTML(url, false, true, true);
+                        ex = new Exception("转pdf3");
+                        WriteLog(ex);
+                    }
+                    catch (Exception e)
+                    {
+                        loadError = e;
+                    }
                 });
                 td.SetApartmentState(ApartmentState.STA);
                 td.Start();
                 td.Join();
+                if (loadError != null)
+                {
+                    throw loadError;
+                }
 
                 doc.SaveToFile(PdfPath, Spire.Pdf.FileFormat.PDF);
 
@@ -627,8 +642,8 @@ namespace BiddingApp.ClientForm
             book.LoadFromFile(filePath);
             // Each sheet is scaled to fit onto one PDF page.
             book.ConverterSetting.SheetFitToPage = true;
-            book.Dispose();
             book.SaveToFile(savePath, Spire.Xls.FileFormat.PDF);
+            book.Dispose();
 
         }
 
@@ -1035,7 +1050,7 @@ namespace BiddingApp.ClientForm
                 PdfWriter writer = null;
                 if (File.Exists(outMergeFile))
                 {
-                    writer = PdfWriter.GetInstance(document, stream = new FileStream(outMergeFile, FileMode.Append));
+                    writer = PdfWriter.GetInstance(document, stream = new FileStream(outMergeFile, FileMode.Create));
                 }
                 else
                 {

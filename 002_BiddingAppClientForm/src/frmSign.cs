@@ -6,6 +6,7 @@ namespace BiddingApp.ClientForm
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Configuration;
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace BiddingApp.ClientForm
         private Button btnMannual;
         private IContainer components = null;
         private IList<string> fileList = new List<string>();
-        public string pwd = "123456";
+        public string pwd = ConfigurationManager.AppSettings["SealPassword"];
         private Panel panel1;
         private Panel panel2;
         private Panel pnlBody;
@@ -97,7 +98,8 @@ namespace BiddingApp.ClientForm
                     {
                         this.axActiveX1.XSOpenFile(str, "");
                         // The search text is passed as written, including the spaces between
-                        // characters. The signing password comes from the pwd field.
+                        // characters. The signing password comes from the pwd field (appSettings
+                        // SealPassword).
                         this.axActiveX1.XSFindTxtAddSignature2("招 标 人：", 0, this.pwd, 1, 0);
                         this.axActiveX1.XSOpenFile(str, "");
                         this.axActiveX1.CloseFile();
@@ -168,7 +170,7 @@ namespace BiddingApp.ClientForm
                 {
                     System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
                     dialog.Filter = "招标文件(*.pdf)|*.pdf";
-                    dialog.FileName = "招标文件" + DateTime.Now.ToString("yyyyMMddhhmmss");
+                    dialog.FileName = "招标文件" + DateTime.Now.ToString("yyyyMMddHHmmss");
                     dialog.RestoreDirectory = true;
                     try
                     {
@@ -276,13 +278,14 @@ namespace BiddingApp.ClientForm
         /// Regenerates chapter PDFs, walking the menus from last to first. A menu whose form class
         /// cannot be created is skipped together with its children. A top-level menu makes its own
         /// PDF only when it has no children and is not frmCheckFile. Children make PDFs only when
-        /// selected.
+        /// selected. Success is reported only when no chapter failed.
         /// </summary>
         private void btnGen_Click(object sender, EventArgs e)
         {
             frmWaitingBox box = new frmWaitingBox();
             box.StartPosition = FormStartPosition.CenterScreen;
             box.Show();
+            bool generated = true;
             try
             {
                 IList<SysMenu> list = SysMenuBLL.GetMenus(Path.Combine(base.SysPath, @"File\Menu.xml"));
@@ -297,6 +300,8 @@ namespace BiddingApp.ClientForm
                     }
                     if ((!menu.HaveChildren && (menu.ClassName.Trim() != "frmCheckFile")) && !form.GeneratePdf(menu))
                     {
+                        generated = false;
+                        base.AlertForm("生成[" + menu.Name + "]文件出错。");
                     }
                     if ((menu.Children != null) && (menu.Children.Count > 0))
                     {
@@ -307,7 +312,10 @@ namespace BiddingApp.ClientForm
                                 form = this.CreateInstance<BaseForm>("BiddingApp.ClientForm", menu2.ClassName);
                                 if (form != null)
                                     if (!form.GeneratePdf(menu2))
+                                    {
+                                        generated = false;
                                         base.AlertForm("生成[" + menu2.Name + "]文件出错。");
+                                    }
 
                             }
                         }
@@ -320,13 +328,17 @@ namespace BiddingApp.ClientForm
             }
             catch (Exception exception)
             {
+                generated = false;
                 box.Close();
                 base.AlertForm(exception.Message);
             }
             finally
             {
                 box.Close();
-                base.SuccessForm("重新生成成功！");
+                if (generated)
+                {
+                    base.SuccessForm("重新生成成功！");
+                }
             }
         }
 
