@@ -144,6 +144,32 @@ namespace BiddingApp.Tests
         }
 
         [Fact]
+        public void QualificationWhoseLevelIsClearedKeepsItsSeparatorAndOpensAgain()
+        {
+            TestApp.ResetFiles();
+            Drive(() => new frmCleanTenderMng().ShowDialog(), dlg =>
+            {
+                Ui.Click(Ui.Find<Button>(dlg, "btnAddZiZhi"));
+                Ui.Find<DataGridView>(dlg, "dgvCompanyZiZhi")[1, 0].Value = "";
+                Save(dlg);
+            }, dlg =>
+            {
+                Ui.Find<TextBox>(dlg, "txtZiZhi").Text = "公路工程施工总承包";
+                Ui.Find<TextBox>(dlg, "txtLevel").Text = "一级";
+                Ui.Click(Ui.Find<Button>(dlg, "btnOK"));
+            });
+            Assert.Equal("公路工程施工总承包,;", Node("企业资质").companyzizhi);
+
+            string[] shown = null;
+            Edit("企业资质", dlg =>
+            {
+                shown = Ui.Find<DataGridView>(dlg, "dgvCompanyZiZhi").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "/" + r.Cells[1].Value).ToArray();
+                dlg.Close();
+            });
+            Assert.Equal(new[] { "公路工程施工总承包/" }, shown);
+        }
+
+        [Fact]
         public void DeletingTheLastQualificationKeepsTheOthers()
         {
             TestApp.ResetFiles();
@@ -199,6 +225,32 @@ namespace BiddingApp.Tests
 
             Edit("项目负责人资质", Save);
             Assert.Equal(saved, Nodes());
+        }
+
+        [Fact]
+        public void ProjectManagerQualificationCanBeChosenAsNotHeld()
+        {
+            TestApp.ResetFiles();
+            string[] buttons = { "rdoYes", "rdoNoConstructor1", "rdoHaveProdSafetyCert", "rdoNoProdSafetyCert", "rdozgHaveProdSafetyCert", "rdozgNoProdSafetyCert" };
+            Drive(() => new frmCleanTenderMng().ShowDialog(), dlg =>
+            {
+                Choose(dlg, "项目负责人资质");
+                Assert.All(buttons, name => Assert.True(Ui.Find<RadioButton>(dlg, name).Visible, name));
+                Ui.Click(Ui.Find<RadioButton>(dlg, "rdoNoConstructor1"));
+                Ui.Click(Ui.Find<RadioButton>(dlg, "rdozgNoProdSafetyCert"));
+                Save(dlg);
+            });
+            CleanTenderInfo node = Node("项目负责人资质");
+            Assert.StartsWith("无住建行政主管部门颁发的公路工程一级建造师注册证书,有", node.pmzizhi);
+            Assert.StartsWith("无", node.pzzizhi);
+
+            bool[] shown = null;
+            Edit("项目负责人资质", dlg =>
+            {
+                shown = buttons.Select(name => Ui.Find<RadioButton>(dlg, name).Checked).ToArray();
+                dlg.Close();
+            });
+            Assert.Equal(new[] { false, true, true, false, false, true }, shown);
         }
     }
 }

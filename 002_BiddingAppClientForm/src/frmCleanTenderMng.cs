@@ -121,6 +121,7 @@ namespace BiddingApp.ClientForm
             {
                 LoadComapnyZiZhi(name);
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -222,10 +223,9 @@ namespace BiddingApp.ClientForm
                             }
                         }
 
-                        // This trim runs on the whole accumulated string. Only the current row's
-                        // trailing comma is removed, because every earlier row already ends in
-                        // ';'.
-                        zizhi = zizhi.TrimEnd(',');
+                        // Only the current row's trailing comma is removed, so an empty level
+                        // keeps the comma that separates it from the qualification.
+                        zizhi = zizhi.Remove(zizhi.Length - 1);
                         insturctions = insturctions.TrimEnd(',');
                         zizhi += ";";
                         insturctions += ";";
@@ -1530,7 +1530,7 @@ namespace BiddingApp.ClientForm
             this.rdozgNoProdSafetyCert.TabStop = true;
             this.rdozgNoProdSafetyCert.Text = "无";
             this.rdozgNoProdSafetyCert.UseVisualStyleBackColor = true;
-            this.rdozgNoProdSafetyCert.Visible = false;
+            this.rdozgNoProdSafetyCert.Visible = true;
             this.rdozgNoProdSafetyCert.CheckedChanged += new System.EventHandler(this.rdozgNoProdSafetyCert_CheckedChanged);
             // 
             // rdozgHaveProdSafetyCert
@@ -1544,7 +1544,7 @@ namespace BiddingApp.ClientForm
             this.rdozgHaveProdSafetyCert.TabStop = true;
             this.rdozgHaveProdSafetyCert.Text = "有";
             this.rdozgHaveProdSafetyCert.UseVisualStyleBackColor = true;
-            this.rdozgHaveProdSafetyCert.Visible = false;
+            this.rdozgHaveProdSafetyCert.Visible = true;
             this.rdozgHaveProdSafetyCert.CheckedChanged += new System.EventHandler(this.rdozgHaveProdSafetyCert_CheckedChanged);
             // 
             // label3
@@ -1589,7 +1589,7 @@ namespace BiddingApp.ClientForm
             this.rdoNoProdSafetyCert.TabIndex = 5;
             this.rdoNoProdSafetyCert.Text = "无";
             this.rdoNoProdSafetyCert.UseVisualStyleBackColor = true;
-            this.rdoNoProdSafetyCert.Visible = false;
+            this.rdoNoProdSafetyCert.Visible = true;
             this.rdoNoProdSafetyCert.CheckedChanged += new System.EventHandler(this.rdoNoProdSafetyCert_CheckedChanged);
             // 
             // lblProdSafetyCert
@@ -1613,7 +1613,7 @@ namespace BiddingApp.ClientForm
             this.rdoHaveProdSafetyCert.TabIndex = 4;
             this.rdoHaveProdSafetyCert.Text = "有";
             this.rdoHaveProdSafetyCert.UseVisualStyleBackColor = true;
-            this.rdoHaveProdSafetyCert.Visible = false;
+            this.rdoHaveProdSafetyCert.Visible = true;
             this.rdoHaveProdSafetyCert.CheckedChanged += new System.EventHandler(this.rdoHaveProdSafetyCert_CheckedChanged);
             // 
             // pnlpmzizhi
@@ -1646,7 +1646,7 @@ namespace BiddingApp.ClientForm
             this.rdoYes.TabIndex = 2;
             this.rdoYes.Text = "有";
             this.rdoYes.UseVisualStyleBackColor = true;
-            this.rdoYes.Visible = false;
+            this.rdoYes.Visible = true;
             this.rdoYes.CheckedChanged += new System.EventHandler(this.rdoYes_CheckedChanged);
             // 
             // rdoNoConstructor1
@@ -1658,7 +1658,7 @@ namespace BiddingApp.ClientForm
             this.rdoNoConstructor1.TabIndex = 3;
             this.rdoNoConstructor1.Text = "无";
             this.rdoNoConstructor1.UseVisualStyleBackColor = true;
-            this.rdoNoConstructor1.Visible = false;
+            this.rdoNoConstructor1.Visible = true;
             this.rdoNoConstructor1.CheckedChanged += new System.EventHandler(this.rdoNoConstructor1_CheckedChanged);
             // 
             // tabPheadyeji
