@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -160,6 +161,29 @@ namespace BiddingApp.Tests
             Assert.DoesNotContain("其他材料", text);
             Assert.DoesNotContain("18", text);
             Assert.False(File.Exists(TestApp.PathOf("File", "Doc", "jishulist.doc")));
+        }
+
+        [Fact]
+        public void GeneratePdfBuildsTheContentsPageFromAnotherFolderOverALeftCopy()
+        {
+            Form screen = Open(out DataGridView grid);
+            File.WriteAllText(TestApp.PathOf("File", "Doc", "jishulist.doc"), "上次的目录");
+            string folder = Environment.CurrentDirectory;
+            bool generated = false;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                Assert.Empty(Ui.Modal(() => generated = ((BaseForm)screen).GeneratePdf((SysMenu)screen.Tag)));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+
+            Assert.True(generated);
+            string text = Ui.PdfText(TestApp.PathOf("File", "Pdf", "TenderFormat.pdf"));
+            Assert.Contains("一、施工方案及技术措施", text);
+            Assert.DoesNotContain("上次的目录", text);
         }
     }
 }

@@ -214,10 +214,9 @@ namespace BiddingApp.ClientForm
                         // The "title" placeholder takes the name of the technical section itself.
                         dic.Add("title", menu.Name);
                         string jishuDoc = GetPath("File\\Doc\\jishulist.doc");
-                        // File.Copy without overwrite throws IOException if jishulist.doc already
-                        // exists. The copy therefore has to be removed at the end of each run, and
-                        // a failed delete below is ignored.
-                        File.Copy(jishuModel, jishuDoc);
+                        // The copy overwrites a jishulist.doc left by a run that failed before its
+                        // delete below, so a failed delete is ignored.
+                        File.Copy(jishuModel, jishuDoc, true);
                         Aspose.Words.Document doc = new Aspose.Words.Document(jishuDoc);
 
                         foreach (string str in dic.Keys)
