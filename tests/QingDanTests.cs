@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -48,10 +49,9 @@ namespace BiddingApp.Tests
             Assert.Contains("土方开挖", Ui.PdfText(TestApp.PathOf("File", "Pdf", "zb.pdf")));
         }
 
-        [Fact]
-        public void PackageUploadPlacesItsPdfAndIsFoundOnReopening()
+        /// <summary>A .ZQBWJ package holding zb.pdf at its root.</summary>
+        private static string Package()
         {
-            TestApp.ResetFiles();
             string package = Path.Combine(Path.GetTempPath(), "清单.ZQBWJ");
             using (ZipOutputStream zip = new ZipOutputStream(File.Create(package)))
             {
@@ -59,6 +59,14 @@ namespace BiddingApp.Tests
                 byte[] pdf = File.ReadAllBytes(TestApp.PathOf("File", "Pdf", "BidMethodKnow.pdf"));
                 zip.Write(pdf, 0, pdf.Length);
             }
+            return package;
+        }
+
+        [Fact]
+        public void PackageUploadPlacesItsPdfAndIsFoundOnReopening()
+        {
+            TestApp.ResetFiles();
+            string package = Package();
             for (int upload = 0; upload < 2; upload++)
             {
                 Form screen = Ui.OpenScreen("工程量清单");
@@ -70,6 +78,34 @@ namespace BiddingApp.Tests
             Assert.True(File.Exists(TestApp.PathOf("File", "Pdf", "zb.pdf")));
             Assert.False(File.Exists(TestApp.PathOf("File", "zb.pdf")));
             Assert.True(Ui.Find<Label>(Ui.OpenScreen("工程量清单"), "label2").Visible);
+        }
+
+        [Fact]
+        public void PackageUploadFromAnotherFolderMakesThePdfFolderUnderTheProgram()
+        {
+            TestApp.ResetFiles();
+            string package = Package();
+            Directory.Delete(TestApp.PathOf("File", "Pdf"), true);
+            string other = Path.Combine(Path.GetTempPath(), "清单用户目录");
+            if (Directory.Exists(other))
+            {
+                Directory.Delete(other, true);
+            }
+            Directory.CreateDirectory(other);
+            Form screen = Ui.OpenScreen("工程量清单");
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = other;
+            try
+            {
+                Assert.Equal(new[] { "上传成功！" }, Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnUpload")), package));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+
+            Assert.True(File.Exists(TestApp.PathOf("File", "Pdf", "zb.pdf")));
+            Assert.False(Directory.Exists(Path.Combine(other, "File")));
         }
     }
 }

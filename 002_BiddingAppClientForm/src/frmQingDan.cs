@@ -119,7 +119,7 @@ namespace BiddingApp.ClientForm
                     string name = this.txtQingDan.Text;
                     name = name.Substring(name.LastIndexOf("\\") + 1);
                     // The extension keeps its leading dot, e.g. "D:\a\b.xlsx" gives name "b.xlsx"
-                    // and extension ".xlsx". The later ".ZQBWJ" test is case-sensitive.
+                    // and extension ".xlsx". The later ".ZQBWJ" test ignores case, like the filter.
                     extension = name.Substring(name.LastIndexOf("."), name.Length - name.LastIndexOf("."));
                     imagePath = getFilePath("File\\") + "清单ZB" + extension;
                     string flieName = "清单ZB" + extension;
@@ -135,11 +135,11 @@ namespace BiddingApp.ClientForm
                             File.Delete(getFilePath("\\File\\" + attach.flie));
                             File.Copy(openFileDialog1.FileName, imagePath, true);
                             updDate = new Data();
-                            if (extension == ".ZQBWJ")//以完整形式上传//121029
+                            if (extension.ToUpper() == ".ZQBWJ")//以完整形式上传//121029
                             {
-                                if (!Directory.Exists("File/Pdf"))//如果路径不存在
+                                if (!Directory.Exists(GetPath("File/Pdf")))//如果路径不存在
                                 {
-                                    Directory.CreateDirectory("File/Pdf");//创建路径
+                                    Directory.CreateDirectory(GetPath("File/Pdf"));//创建路径
                                 }
                                 // The archive must hold zb.pdf at its root. It is copied into
                                 // File\Pdf and the extracted copy is deleted; the archive is kept
@@ -161,7 +161,6 @@ namespace BiddingApp.ClientForm
                             updDate.Name = "清单ZB";
                             updDate.message = "非必需";
                             xmlBLL.updateZtbAttachment(updDate);
-                            File.Copy(openFileDialog1.FileName, imagePath, true);
                             SuccessForm("上传成功！");
                         }
                     }
@@ -171,11 +170,11 @@ namespace BiddingApp.ClientForm
                         if (File.Exists(imagePath))
                         {
                             updDate = new Data();
-                            if (extension == ".ZQBWJ")//以完整形式上传//121029
+                            if (extension.ToUpper() == ".ZQBWJ")//以完整形式上传//121029
                             {
-                                if (!Directory.Exists("File/Pdf"))//如果路径不存在
+                                if (!Directory.Exists(GetPath("File/Pdf")))//如果路径不存在
                                 {
-                                    Directory.CreateDirectory("File/Pdf");//创建路径
+                                    Directory.CreateDirectory(GetPath("File/Pdf"));//创建路径
                                 }
                                 FileUtil.unZipFile(imagePath, GetPath("File"));
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
