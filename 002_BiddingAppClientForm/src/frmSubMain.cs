@@ -95,7 +95,7 @@ namespace BiddingApp.ClientForm
                     this.pnlBody.Controls.Clear();
                     base.ShowForm(tag, this.pnlBody);
                 }
-                else
+                else if (tag != null)
                 {
                     this.pnlBody.Controls.Clear();
                     base.ShowForm(tag, this.pnlBody);
