@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BiddingApp.BLL;
@@ -180,6 +181,40 @@ namespace BiddingApp.Tests
                 Assert.Equal(new[] { "安全生产许可证" }, Items(file, "zigecheck").Select(i => i.name));
             }
             Assert.DoesNotContain(Items("DetailParamSetting2.xml", "zigecheck"), i => i.name == "营业执照");
+        }
+
+        [Fact]
+        public void LianghuaScoreItemWithoutMaxAndMinIsEditedAndDeletedById()
+        {
+            TestApp.ResetFiles();
+            string score = TestApp.PathOf("File", "Xml", "ScoreXml.xml");
+            File.WriteAllText(score, File.ReadAllText(score).Replace("</info>", "<node name=\"量化评分\" key=\"lianghuascore\" isscore=\"1\" isshow=\"1\" /></info>"));
+            string[] files = { "DetailParamSetting.xml", "DetailParamSetting1.xml", "DetailParamSetting2.xml" };
+            foreach (string file in files)
+            {
+                string detail = TestApp.PathOf("File", "Xml", file);
+                File.WriteAllText(detail, File.ReadAllText(detail).Replace("</info>", "<lianghuascore id=\"7\" no=\"1\" name=\"人员配备\" standard=\"按人数量化\" max=\"\" min=\"\" design=\"\" designid=\"\" itemtype=\"\" isfirst=\"0\" isscore=\"1\" /></info>"));
+            }
+            List<string> editors = new List<string>();
+            Exception error = null;
+            List<string> messages = ParamSetting(dlg => error = Record.Exception(() =>
+            {
+                TabPage page = Tab(dlg, "量化评分");
+                Press(page, 1, "人员配备");
+                Press(page, 2, "人员配备");
+            }), editor =>
+            {
+                editors.Add(editor.GetType().Name + ":" + Ui.Find<TextBox>(editor, "txtName").Text);
+                editor.Close();
+            });
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "frmParamSettingMangerScore:人员配备" }, editors);
+            Assert.Equal(new[] { "是否删除" }, messages);
+            foreach (string file in files)
+            {
+                Assert.Empty(Items(file, "lianghuascore"));
+            }
         }
 
         [Fact]

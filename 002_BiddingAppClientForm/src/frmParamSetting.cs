@@ -136,8 +136,9 @@ namespace BiddingApp.ClientForm
                                     string id;
 
                                     // The id's column depends on layout. With max and min present
-                                    // it is at index 5, otherwise at index 3.
-                                    if (IsScore.Equals("1"))
+                                    // (score tabs other than lianghuascore) it is at index 5,
+                                    // otherwise at index 3.
+                                    if (IsScore.Equals("1") && Key != "lianghuascore")
                                     {
                                         id = mRow.Cells[5].Value.ToString();
 
@@ -203,7 +204,8 @@ namespace BiddingApp.ClientForm
                                     {
                                         frmParamSettingMangerScore frm = new frmParamSettingMangerScore();
                                         frm.Key = this.Key;
-                                        frm.ID = mRow.Cells[5].Value.ToString();
+                                        // The lianghuascore grid has no max and min, so its id is at index 3.
+                                        frm.ID = mRow.Cells[Key == "lianghuascore" ? 3 : 5].Value.ToString();
                                         frm.ShowDialog();
                                     }
 
