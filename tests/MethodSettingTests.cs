@@ -111,10 +111,12 @@ namespace BiddingApp.Tests
             TextBox fee = Box<TextBox>(screen, "txtGongZhenMoney");
             fee.Text = "";
             Box<TextBox>(screen, "txtPerNum").Text = "9";
+            Box<RadioButton>(screen, "rdbJiShu").Checked = true;
 
             Assert.Equal(new[] { "请填写公证费！" }, Save(screen));
             Assert.Same(fee, screen.ActiveControl);
             Assert.Equal(before, File.ReadAllText(files[0]) + File.ReadAllText(files[1]));
+            Assert.False(File.Exists(TestApp.PathOf("File", "Doc", "第3章评标方法正文.doc")));
         }
 
         [Fact]

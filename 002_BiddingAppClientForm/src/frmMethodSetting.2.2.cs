@@ -34,6 +34,7 @@ namespace BiddingApp.ClientForm
                 x.xishu = "";
                 x.limitScore = "";
                 x.count = "";
+                string methodTemplate = null;
                 // The chosen option is read from the TabIndex of the checked radio button, so the
                 // designer tab order fixes the stored code. Reordering the tabs changes which
                 // value gets saved. If no button is checked, the value loaded from storage stays.
@@ -45,25 +46,24 @@ namespace BiddingApp.ClientForm
                         {
                             x.Methodvalue = item.TabIndex + "";
 
-                            // The scoring-method template is copied over the working file as soon
-                            // as the button is found. It happens before the later checks, so it
-                            // can be replaced even when a later check rejects the save. A code
-                            // outside 1 to 4 copies nothing.
+                            // The scoring-method template is chosen here and copied over the
+                            // working file only after the later checks pass, so a rejected save
+                            // leaves it as it was. A code outside 1 to 4 copies nothing.
                             if (x.Methodvalue == "1")
                             {
-                                File.Copy(this.methodpath1, this.methodpath, true);
+                                methodTemplate = this.methodpath1;
                             }
                             else if (x.Methodvalue == "2")
                             {
-                                File.Copy(this.methodpath2, this.methodpath, true);
+                                methodTemplate = this.methodpath2;
                             }
                             else if (x.Methodvalue == "3")
                             {
-                                File.Copy(this.methodpath3, this.methodpath, true);
+                                methodTemplate = this.methodpath3;
                             }
                             else if (x.Methodvalue == "4")
                             {
-                                File.Copy(this.methodpath4, this.methodpath, true);
+                                methodTemplate = this.methodpath4;
                             }
                         }
                     }
@@ -231,6 +231,10 @@ namespace BiddingApp.ClientForm
                 // value.
                 x.xishu = this.txtJiZhunJia.Text;
                 x.Xdown3 = this.txtPerNum.Text.Trim();
+                if (methodTemplate != null)
+                {
+                    File.Copy(methodTemplate, this.methodpath, true);
+                }
                 // The menu template follows isdouble. Any value other than "1" or "2" leaves the
                 // current menu file in place.
                 if (x.isdouble == "1")

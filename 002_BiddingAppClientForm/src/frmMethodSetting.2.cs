@@ -24,22 +24,23 @@ namespace BiddingApp.ClientForm {
                     info.xishu = "";
                     info.limitScore = "";
                     info.count = "";
+                    string template = null;
                     foreach (Control control3 in groupBox1.Controls) {
                         if (control3 is RadioButton) {
                             if (((RadioButton)control3).Checked) {
                                 // The checked button's TabIndex is the saved code and also picks
                                 // the template, so changing the tab order in the designer changes
-                                // both. Only codes 1 to 4 copy a template; any other code leaves
-                                // methodpath as it was.
+                                // both. Only codes 1 to 4 copy a template, once the checks below
+                                // pass; any other code leaves methodpath as it was.
                                 info.Methodvalue = control3.TabIndex.ToString();
                                 if (info.Methodvalue == "1") {
-                                    File.Copy(methodpath1, methodpath, true);
+                                    template = methodpath1;
                                 } else if (info.Methodvalue == "2") {
-                                    File.Copy(methodpath2, methodpath, true);
+                                    template = methodpath2;
                                 } else if (info.Methodvalue == "3") {
-                                    File.Copy(methodpath3, methodpath, true);
+                                    template = methodpath3;
                                 } else if (info.Methodvalue == "4") {
-                                    File.Copy(methodpath4, methodpath, true);
+                                    template = methodpath4;
                                 }
                             }
                         }
@@ -162,6 +163,9 @@ namespace BiddingApp.ClientForm {
                     info.IsUse = this.comboBox1.SelectedIndex.ToString();
                     info.xishu = this.txtJiZhunJia.Text;
                     info.Xdown3 = this.txtPerNum.Text.Trim();
+                    if (template != null) {
+                        File.Copy(template, methodpath, true);
+                    }
 
                     // The menu template is replaced only for isdouble 1 or 2.
                     if (info.isdouble == "1") {
