@@ -130,12 +130,33 @@ namespace BiddingApp.Tests
 
             Assert.True(((BaseForm)screen).GeneratePdf((SysMenu)screen.Tag));
 
-            Assert.Contains("评标价平均值的80%－100%之间", File.ReadAllText(TestApp.PathOf("File", "Html", "TrialMethod.html")));
+            string html = File.ReadAllText(TestApp.PathOf("File", "Html", "TrialMethod.html"));
+            Assert.Contains("评标价平均值的80%－100%之间", html);
+            Assert.Contains("rowspan='2' style='width:150px'>形式评审与响应性评审", html);
+            Assert.Contains("投标有效期", html);
             string pdf = Ui.PdfText(TestApp.PathOf("File", "Pdf", "pbTrialMethod.pdf"));
             Assert.Contains("评标价平均值的80%－100%之间", pdf);
             Assert.Contains("当专家组人数大于等于9人时", pdf);
             Assert.Contains("投标报价=清单小计+20000（招标代理服务费）", pdf);
             Assert.Contains("施工方案及技术措施", pdf);
+        }
+
+        [Fact]
+        public void GeneratePdfWritesTheCoefficientFormulaWithTheOtherFees()
+        {
+            TestApp.ResetFiles();
+            Form screen = Ui.OpenScreen("评标办法");
+            Box<RadioButton>(screen, "rdbPrice2").Checked = true;
+            string[] fees = { "txtDaiLiMoney3", "12000", "txtGongZhenMoney3", "3000", "txtZanLieMoney3", "0.05", "txtQiTaMoney3", "8000" };
+            for (int i = 0; i < fees.Length; i += 2)
+            {
+                Box<TextBox>(screen, fees[i]).Text = fees[i + 1];
+            }
+            Assert.Equal(new[] { "保存成功！" }, Save(screen));
+
+            Assert.True(((BaseForm)screen).GeneratePdf((SysMenu)screen.Tag));
+            Assert.Contains("评标价=（投标函文字报价-12000（招标代理服务费）-3000（公证费）-8000（其他不可竞争费））/(1+0.05(暂列金系数))",
+                File.ReadAllText(TestApp.PathOf("File", "Html", "TrialMethod.html")));
         }
 
         [Fact]

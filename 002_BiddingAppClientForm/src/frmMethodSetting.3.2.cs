@@ -244,6 +244,7 @@ namespace BiddingApp.ClientForm
                 html.Append("</td></tr>");
                 html.Append("<tr><td colspan='2' style='text-align:center '><p style='line-height:25px'>条款号名称</p></td><td style='text-align:center'><p style='line-height:25px'>评审因素</p></td><td style='text-align:center'><p style='line-height:25px'>评审标准</p></td></tr>");
 
+                xsList.AddRange(xyList);
                 // The first row of a group carries a rowspan equal to the item count so the clause
                 // number and group name span every item row. Later rows therefore have only two
                 // cells. An empty list emits no rows for that group.
@@ -396,7 +397,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (methodSetting.tenderprice == "2")
                         {
-                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.zanliemoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
+                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.qitamoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
                             html.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + money.zanliemoney + "（暂列金系数））+" + money.dailimoney + "（招标代理服务费）+" + money.gongzhenmoney + "（公证费）+" + money.qitamoney + "（其他不可竞争费）</p>");
                         }
                         // The number of high and low bids removed grows with n. For n = 13, two
@@ -431,7 +432,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (methodSetting.tenderprice == "2")
                         {
-                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.zanliemoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
+                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.qitamoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
                             html.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + money.zanliemoney + "（暂列金系数））+" + money.dailimoney + "（招标代理服务费）+" + money.gongzhenmoney + "（公证费）+" + money.qitamoney + "（其他不可竞争费）</p>");
                         }
                         // Worked example: B = 100, so D = 70. C is the average of the evaluated
@@ -451,7 +452,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (methodSetting.tenderprice == "2")
                         {
-                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.zanliemoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
+                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.qitamoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
                             html.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + money.zanliemoney + "（暂列金系数））+" + money.dailimoney + "（招标代理服务费）+" + money.gongzhenmoney + "（公证费）+" + money.qitamoney + "（其他不可竞争费）</p>");
                         }
                         // pricepublic is printed here both as the full mark and as F, so both
@@ -472,7 +473,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (methodSetting.tenderprice == "2")
                         {
-                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.zanliemoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
+                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.qitamoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
                             html.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + money.zanliemoney + "（暂列金系数））+" + money.dailimoney + "（招标代理服务费）+" + money.gongzhenmoney + "（公证费）+" + money.qitamoney + "（其他不可竞争费）</p>");
                         }
                         html.Append("<p style='line-height:25px'>（1）投标人的评标价低于评标价平均值的，且报价在评标价平均值的80%－100%之间的，评标价得分为满分；</p><p style='line-height:25px'>（2）投标人的评标价低于评标价平均值的80%，评标价得分=A×投标人的评标价/（评标价平均值×80%）；</p><p style='line-height:25px'>（3）投标人的评标价高于评标价平均值的，评标价得分=A×评标价平均值/投标人的评标价。</p><p style='line-height:25px'>其中：</p><p style='line-height:25px'>A=投标报价分值</p><p style='line-height:25px'>①投标人的评标价=投标文件第一个信封和第二个信封均通过初步评审、详细评审的投标人的投标报价。</p><p style='line-height:25px'>②评标价平均值是指符合上述①规定所有投标人的评标价（5家及以上时，去掉一个最高值和一个最低值）的算术平均值。计算结果保留2位小数。</p>");
@@ -488,7 +489,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (methodSetting.tenderprice == "2")
                         {
-                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.zanliemoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
+                            html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.qitamoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
                             html.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + money.zanliemoney + "（暂列金系数））+" + money.dailimoney + "（招标代理服务费）+" + money.gongzhenmoney + "（公证费）+" + money.qitamoney + "（其他不可竞争费）</p>");
                         }
                         html.Append("<p style='line-height:25px'>（2）评标价平均值的计算：</p><p style='line-height:25px'>除按第二章“投标人须知”第5.2.4项规定开标现场被宣布为不进入评标基准价计算的投标报价之外，所有投标人的评标价去掉一个最高值和一个最低值后的算术平均值即为评标价平均值（如果参与评标价平均值计算的有效投标人少于5家时，则计算评标价平均值时不去掉最高值和最低值）</p>");
@@ -683,7 +684,7 @@ namespace BiddingApp.ClientForm
                     }
                     else if (methodSetting.tenderprice == "2")
                     {
-                        html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.zanliemoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
+                        html.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + money.dailimoney + "（招标代理服务费）-" + money.gongzhenmoney + "（公证费）-" + money.qitamoney + "（其他不可竞争费））/(1+" + money.zanliemoney + "(暂列金系数))</p>");
                         html.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + money.zanliemoney + "（暂列金系数））+" + money.dailimoney + "（招标代理服务费）+" + money.gongzhenmoney + "（公证费）+" + money.qitamoney + "（其他不可竞争费）</p>");
                     }
                     html.Append("</td></tr>");

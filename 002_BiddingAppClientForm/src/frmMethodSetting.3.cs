@@ -279,6 +279,7 @@ namespace BiddingApp.ClientForm
                 continent.Append("</td></tr>");
                 continent.Append("<tr><td colspan='2' style='text-align:center '><p style='line-height:25px'>条款号名称</p></td><td style='text-align:center'><p style='line-height:25px'>评审因素</p></td><td style='text-align:center'><p style='line-height:25px'>评审标准</p></td></tr>");
                 //附表形式评审与响应性评审
+                xingshicheck.AddRange(xiangyingcheck);
                 for (int i = 0; i < xingshicheck.Count; i++)
                 {
                     // Only the first row carries the two rowspan cells. The following rows have
@@ -439,7 +440,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (method.tenderprice == "2")
                         {
-                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.zanliemoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
+                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.qitamoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
                             continent.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + jiageset.zanliemoney + "（暂列金系数））+" + jiageset.dailimoney + "（招标代理服务费）+" + jiageset.gongzhenmoney + "（公证费）+" + jiageset.qitamoney + "（其他不可竞争费）</p>");
                         }
                         // Fixed text. The number of highest and lowest prices removed grows with
@@ -472,7 +473,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (method.tenderprice == "2")
                         {
-                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.zanliemoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
+                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.qitamoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
                             continent.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + jiageset.zanliemoney + "（暂列金系数））+" + jiageset.dailimoney + "（招标代理服务费）+" + jiageset.gongzhenmoney + "（公证费）+" + jiageset.qitamoney + "（其他不可竞争费）</p>");
                         }
                         // Example: an average B of 1,000,000 gives D = 700,000. Evaluation prices
@@ -496,7 +497,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (method.tenderprice == "2")
                         {
-                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.zanliemoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
+                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.qitamoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
                             continent.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + jiageset.zanliemoney + "（暂列金系数））+" + jiageset.dailimoney + "（招标代理服务费）+" + jiageset.gongzhenmoney + "（公证费）+" + jiageset.qitamoney + "（其他不可竞争费）</p>");
                         }
                         continent.Append("<p style='line-height:25px'>（2）评标价平均值的计算：</p>");
@@ -529,7 +530,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (method.tenderprice == "2")
                         {
-                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.zanliemoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
+                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.qitamoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
                             continent.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + jiageset.zanliemoney + "（暂列金系数））+" + jiageset.dailimoney + "（招标代理服务费）+" + jiageset.gongzhenmoney + "（公证费）+" + jiageset.qitamoney + "（其他不可竞争费）</p>");
                         }
                         // Example: with an average of 1,000,000 the full-mark band is 800,000 to
@@ -547,7 +548,7 @@ namespace BiddingApp.ClientForm
                         }
                         else if (method.tenderprice == "2")
                         {
-                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.zanliemoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
+                            continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.qitamoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
                             continent.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + jiageset.zanliemoney + "（暂列金系数））+" + jiageset.dailimoney + "（招标代理服务费）+" + jiageset.gongzhenmoney + "（公证费）+" + jiageset.qitamoney + "（其他不可竞争费）</p>");
                         }
                         continent.Append("<p style='line-height:25px'>（2）评标价平均值的计算：</p>" + "<p style='line-height:25px'>除按第二章“投标人须知”第5.2.4项规定开标现场被宣布为不进入评标基准价计算的投标报价之外，所有投标人的评标价去掉一个最高值和一个最低值后的算术平均值即为评标价平均值（如果参与评标价平均值计算的有效投标人少于5家时，则计算评标价平均值时不去掉最高值和最低值）</p>");
@@ -753,7 +754,7 @@ namespace BiddingApp.ClientForm
                     }
                     else if (method.tenderprice == "2")
                     {
-                        continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.zanliemoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
+                        continent.Append("<p style='line-height:25px'>评标价=（投标函文字报价-" + jiageset.dailimoney + "（招标代理服务费）-" + jiageset.gongzhenmoney + "（公证费）-" + jiageset.qitamoney + "（其他不可竞争费））/(1+" + jiageset.zanliemoney + "(暂列金系数))</p>");
                         continent.Append("<p style='line-height:25px'>投标报价=清单小计*（1+" + jiageset.zanliemoney + "（暂列金系数））+" + jiageset.dailimoney + "（招标代理服务费）+" + jiageset.gongzhenmoney + "（公证费）+" + jiageset.qitamoney + "（其他不可竞争费）</p>");
                     }
                     continent.Append("</td></tr>");
