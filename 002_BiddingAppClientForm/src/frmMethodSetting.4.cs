@@ -503,6 +503,7 @@ namespace BiddingApp.ClientForm
         {
             frmParamSetting frm = new frmParamSetting();
             frm.ShowDialog();
+            frm.Dispose();
           
         }
 
@@ -537,7 +538,7 @@ namespace BiddingApp.ClientForm
 
         
         /// <summary>
-        /// Rebuilds this page's PDF from its HTML and always reports success.
+        /// Rebuilds this page's PDF from its HTML; a failure is logged and reported as false.
         /// </summary>
         public override bool GeneratePdf(SysMenu sysMenu)
         {
@@ -578,6 +579,7 @@ namespace BiddingApp.ClientForm
             catch (Exception ex)
             {
                 WriteLog(ex);
+                return false;
             }
             return true;
 

@@ -500,6 +500,7 @@ namespace BiddingApp.ClientForm
             frmParamSetting parm = new frmParamSetting();
             // The parameter dialog is modal, so this form waits until it closes.
             parm.ShowDialog();
+            parm.Dispose();
         }
 
         public override bool GeneratePdf(BiddingApp.Entity.SysMenu sysMenu)
@@ -537,6 +538,7 @@ namespace BiddingApp.ClientForm
             catch (System.Exception ex)
             {
                 WriteLog(ex);
+                return false;
             }
             #endregion
             return true;

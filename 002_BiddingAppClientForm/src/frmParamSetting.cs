@@ -270,7 +270,7 @@ namespace BiddingApp.ClientForm
             {
                 if (c.Name.Equals("pGrid"))
                 {
-                    c.Controls.Remove(c);
+                    c.Controls.Clear();
                 }
             }
         }

@@ -96,10 +96,10 @@ namespace BiddingApp.ClientForm
             if (String.IsNullOrEmpty(ID))
             {
 
-                // The new id is the local time down to the second, with its fields concatenated
-                // unpadded.
+                // The new id is the local time down to the hundredth of a second, each field
+                // zero-padded, so different times never give the same id.
                 DateTime dNow = DateTime.Now;
-                info.id = string.Format("{0}{1}{2}{3}{4}{5}", dNow.Year.ToString(), dNow.Month.ToString(), dNow.Day.ToString(), dNow.Hour.ToString(),dNow.Minute.ToString(),dNow.Second.ToString());
+                info.id = dNow.ToString("yyyyMMddHHmmssff");
                 _xmlBll.AddDetailParam(info, path, Key);
             }
             else

@@ -84,9 +84,9 @@ namespace BiddingApp.ClientForm
             info.isfirst = "0";
             if (String.IsNullOrEmpty(ID))
             {
-                // The new id is the local time down to the second, as frmParamSettingManager gives it.
+                // The new id is the local time down to the hundredth of a second, as frmParamSettingManager gives it.
                 DateTime dNow = DateTime.Now;
-                info.id = string.Format("{0}{1}{2}{3}{4}{5}", dNow.Year.ToString(), dNow.Month.ToString(), dNow.Day.ToString(), dNow.Hour.ToString(), dNow.Minute.ToString(), dNow.Second.ToString());
+                info.id = dNow.ToString("yyyyMMddHHmmssff");
                 _xmlBll.AddDetailParam(info, path, Key);
             }
             else
