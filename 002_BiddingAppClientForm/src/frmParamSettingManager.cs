@@ -97,7 +97,7 @@ namespace BiddingApp.ClientForm
             {
 
                 // The new id is the local time down to the hundredth of a second, each field
-                // zero-padded, so different times never give the same id.
+                // zero-padded, so items added in different hundredths never share an id.
                 DateTime dNow = DateTime.Now;
                 info.id = dNow.ToString("yyyyMMddHHmmssff");
                 _xmlBll.AddDetailParam(info, path, Key);
