@@ -133,20 +133,9 @@ namespace BiddingApp.ClientForm
                                 if (mRow.Selected)
                                 {
 
-                                    string id;
-
-                                    // The id's column depends on layout. With max and min present
-                                    // (score tabs other than lianghuascore) it is at index 5,
-                                    // otherwise at index 3.
-                                    if (IsScore.Equals("1") && Key != "lianghuascore")
-                                    {
-                                        id = mRow.Cells[5].Value.ToString();
-
-                                    }
-                                    else
-                                    {
-                                        id = mRow.Cells[3].Value.ToString();
-                                    }
+                                    // The id is read from its named column, which moves with the
+                                    // layout (after max and min where the grid has them).
+                                    string id = mRow.Cells["id"].Value.ToString();
                                     // For tecnscore items the linked tender-menu entry is deleted
                                     // as well.
                                     if (Key == "tecnscore")
@@ -204,8 +193,8 @@ namespace BiddingApp.ClientForm
                                     {
                                         frmParamSettingMangerScore frm = new frmParamSettingMangerScore();
                                         frm.Key = this.Key;
-                                        // The lianghuascore grid has no max and min, so its id is at index 3.
-                                        frm.ID = mRow.Cells[Key == "lianghuascore" ? 3 : 5].Value.ToString();
+                                        // The lianghuascore grid has no max and min, so the id is read by its column name.
+                                        frm.ID = mRow.Cells["id"].Value.ToString();
                                         frm.ShowDialog();
                                     }
 
