@@ -88,9 +88,9 @@ namespace BiddingApp.BLL
         private static void CreateZipFiles(string sourceFilePath, ZipOutputStream zipStream, string staticFile)
         {
             Crc32 crc = new Crc32();
-            string[] filesOrDirectoies = Directory.GetFileSystemEntries(sourceFilePath);
+            string[] filesOrDirectories = Directory.GetFileSystemEntries(sourceFilePath);
             string tempFile = "";
-            foreach (string file in filesOrDirectoies)
+            foreach (string file in filesOrDirectories)
             {
                 FileStream fileStream = null;
                 if (Directory.Exists(file))

@@ -285,9 +285,9 @@ namespace BiddingApp.BLL
         /// </summary>
         /// <param name="xpath"></param>
         /// <param name="name">节点的名称</param>
-        /// <param name="atrributeName">属性的名称</param>
+        /// <param name="attributeName">属性的名称</param>
         /// <returns></returns>
-        public string GetParamSettingAttributeByName(string xpath,string name,string atrributeName)
+        public string GetParamSettingAttributeByName(string xpath,string name,string attributeName)
         {
             string result = "";
             Data data = new Data();
@@ -298,10 +298,10 @@ namespace BiddingApp.BLL
             foreach (XmlNode node in list)
             {
                 // Every node element must have a name attribute, and the matched one must have
-                // atrributeName, or this throws NullReferenceException.
+                // attributeName, or this throws NullReferenceException.
                 if (node.Attributes["name"].Value.Equals( name))
                 {
-                    result = node.Attributes[atrributeName].Value;
+                    result = node.Attributes[attributeName].Value;
                     break;
                 }
             }
@@ -979,7 +979,7 @@ namespace BiddingApp.BLL
         /// </summary>
         /// <param name="path"></param>
         /// <param name="list"></param>
-        public void upadateTenderInfoData(string path, IList<Data> list)
+        public void updateTenderInfoData(string path, IList<Data> list)
         {
 
             XmlDocument document = new XmlDocument() { XmlResolver = null };
@@ -1004,7 +1004,7 @@ namespace BiddingApp.BLL
         /// <param name="key"></param>
         /// <param name="value"></param>
         /// <param name="flag"></param>
-        public void upadateTenderInfoData(string path, string key, string value, string flag)
+        public void updateTenderInfoData(string path, string key, string value, string flag)
         {
             XmlDocument document = new XmlDocument() { XmlResolver = null };
             document.Load(path);
@@ -1734,7 +1734,7 @@ namespace BiddingApp.BLL
         /// </summary>
         /// <param name="path"></param>
         /// <param name="list"></param>
-        public void upadateScoreXml(string path, IList<Data> list)
+        public void updateScoreXml(string path, IList<Data> list)
         {
 
             XmlDocument document = new XmlDocument() { XmlResolver = null };
@@ -1876,7 +1876,7 @@ namespace BiddingApp.BLL
         /// </summary>
         /// <param name="xpath"></param>
         /// <returns></returns>
-        public List<People> GetPele(string xpath)
+        public List<People> GetPeople(string xpath)
         {
             List<People> list = new List<People>();
 
@@ -2100,7 +2100,7 @@ namespace BiddingApp.BLL
         /// <param name="path"></param>
         /// <param name="nodeName"></param>
         /// <returns></returns>
-        public List<ProjectInfo> getPeojectNodes(string path, string nodeName)
+        public List<ProjectInfo> getProjectNodes(string path, string nodeName)
         {
             List<ProjectInfo> list = new List<ProjectInfo>();
 
@@ -2144,7 +2144,7 @@ namespace BiddingApp.BLL
         /// <param name="path"></param>
         /// <param name="nodeName"></param>
         /// <returns></returns>
-        public List<TenderProjectInfo> getPeojectNodesOfProjectIng(string path, string nodeName)
+        public List<TenderProjectInfo> getProjectNodesOfProjectIng(string path, string nodeName)
         {
             List<TenderProjectInfo> list = new List<TenderProjectInfo>();
 

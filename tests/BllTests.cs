@@ -120,7 +120,7 @@ namespace BiddingApp.Tests
                 new TenderProjectInfo { ID = "t1" },
                 new TenderProjectInfo { ID = "t2", contractprice = 12.5m },
             });
-            var read = bll.getPeojectNodesOfProjectIng(path, "//data");
+            var read = bll.getProjectNodesOfProjectIng(path, "//data");
             Assert.Equal(new decimal?[] { null, 12.5m }, read.Select(p => p.contractprice));
         }
 
@@ -130,7 +130,7 @@ namespace BiddingApp.Tests
             TestApp.ResetFiles();
             var bll = new XmlBLL();
             string score = TestApp.PathOf("File", "Xml", "ScoreXml.xml");
-            bll.upadateScoreXml(score, new List<Data> { new Data { Name = "报价评分", key = "pricescore", message = "1", Value = "0" } });
+            bll.updateScoreXml(score, new List<Data> { new Data { Name = "报价评分", key = "pricescore", message = "1", Value = "0" } });
             Assert.Equal("0", SysMenuBLL.GetNodeByXpath(score, "//node[@name='报价评分']").Attributes["isshow"].Value);
 
             string info = TestApp.PathOf("File", "Xml", "TenderInfo.xml");
@@ -140,7 +140,7 @@ namespace BiddingApp.Tests
             {
                 File.WriteAllText("项目A", "");
                 bll.saveTenderInfoData(info, new List<Data> { new Data { Name = "项目名称", Value = "项目A", key = "xmmc" } });
-                bll.upadateTenderInfoData(info, new List<Data> { new Data { Name = "项目名称", Value = "项目B", key = "xmmc" } });
+                bll.updateTenderInfoData(info, new List<Data> { new Data { Name = "项目名称", Value = "项目B", key = "xmmc" } });
                 Assert.True(File.Exists("项目A"));
             }
             finally

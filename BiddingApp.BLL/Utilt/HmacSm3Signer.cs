@@ -112,14 +112,14 @@ namespace BiddingApp.BLL.Utilt
 
             IDigest digest = new SM3Digest();
 
-            HMac createor = new HMac(digest);
-            createor.Init(param);
+            HMac hmac = new HMac(digest);
+            hmac.Init(param);
 
-            createor.BlockUpdate(messageBytes, 0, messageBytes.Length);
+            hmac.BlockUpdate(messageBytes, 0, messageBytes.Length);
 
-            byte[] hmacSM3Bytes = new byte[createor.GetMacSize()];
+            byte[] hmacSM3Bytes = new byte[hmac.GetMacSize()];
 
-            createor.DoFinal(hmacSM3Bytes, 0);
+            hmac.DoFinal(hmacSM3Bytes, 0);
             return Hex.Encode(hmacSM3Bytes);
         }
         /// <summary>
@@ -134,14 +134,14 @@ namespace BiddingApp.BLL.Utilt
 
             IDigest digest = new SM3Digest();
 
-            HMac createor = new HMac(digest);
-            createor.Init(param);
+            HMac hmac = new HMac(digest);
+            hmac.Init(param);
 
-            createor.BlockUpdate(messageBytes, 0, messageBytes.Length);
+            hmac.BlockUpdate(messageBytes, 0, messageBytes.Length);
 
-            byte[] hmacSM3Bytes = new byte[createor.GetMacSize()];
+            byte[] hmacSM3Bytes = new byte[hmac.GetMacSize()];
 
-            createor.DoFinal(hmacSM3Bytes, 0);
+            hmac.DoFinal(hmacSM3Bytes, 0);
             return Hex.Encode(hmacSM3Bytes);
         }
 
