@@ -55,15 +55,15 @@ namespace BiddingApp.BLL
         /// </summary>
         public string GetXmlValue(string Path, string NAME)
         {
-            string RNAME="";
+            string value="";
             XmlDocument document = new XmlDocument() { XmlResolver = null };
             document.Load(Path);
             XmlNode node = document.SelectSingleNode("//field[@name='" + NAME + "']");
             if (node != null)
             {
-                RNAME = node.InnerText.ToString();
+                value = node.InnerText.ToString();
             }
-            return RNAME;
+            return value;
         }
         /// <summary>
         /// 获得项目信息
@@ -203,13 +203,13 @@ namespace BiddingApp.BLL
         /// <summary>
         /// 取回添加的项目信息的名称
         /// </summary>
-        /// <param name="xpath"></param>
+        /// <param name="path"></param>
         /// <returns></returns>
-        public List<string> GetParamSetting(string xpath)
+        public List<string> GetParamSetting(string path)
         {
             List<string> result = new List<string>();
             XmlDocument document = new XmlDocument() { XmlResolver = null };
-            document.Load(xpath);
+            document.Load(path);
 
             // Only elements named node are listed. The name is added only when IsAttribute finds
             // the attribute.
@@ -283,16 +283,16 @@ namespace BiddingApp.BLL
         /// <summary>
         /// 根据名称取出属性
         /// </summary>
-        /// <param name="xpath"></param>
+        /// <param name="path"></param>
         /// <param name="name">节点的名称</param>
         /// <param name="attributeName">属性的名称</param>
         /// <returns></returns>
-        public string GetParamSettingAttributeByName(string xpath,string name,string attributeName)
+        public string GetParamSettingAttributeByName(string path,string name,string attributeName)
         {
             string result = "";
             Data data = new Data();
             XmlDocument document = new XmlDocument() { XmlResolver = null };
-            document.Load(xpath);
+            document.Load(path);
             XmlNodeList list = document.SelectNodes("//node");
             
             foreach (XmlNode node in list)
@@ -316,8 +316,8 @@ namespace BiddingApp.BLL
         public bool IsAttribute(XmlNode node, string Attribute)
         {
             // The self axis tests the passed node alone.
-            string arrt = "self::" + node.Name + "[" + Attribute + "]";
-            XmlNode newNode = node.SelectSingleNode(arrt);
+            string xpath = "self::" + node.Name + "[" + Attribute + "]";
+            XmlNode newNode = node.SelectSingleNode(xpath);
             if (newNode == null)
             {
                 return false;
@@ -746,7 +746,7 @@ namespace BiddingApp.BLL
         /// <returns></returns>
         public MethodSetting GetMethodSetting2(string path)
         {
-            MethodSetting list = new MethodSetting();
+            MethodSetting setting = new MethodSetting();
 
             try
             {
@@ -758,14 +758,14 @@ namespace BiddingApp.BLL
                 {
                     // These attribute names are all lowercase. GetMethodSetting reads the same
                     // settings under mixed-case names, so the two readers expect different files.
-                    list.PianChaShengScore = node.Attributes["pianchashengscore"].Value;
-                    list.PianChaJiangScore = node.Attributes["pianchajiangscore"].Value;
-                    list.IsUse = node.Attributes["isuse"].Value;
-                    list.Xup2 = node.Attributes["Xup2"].Value;
-                    list.Xup3 = node.Attributes["Xup3"].Value;
-                    list.Xdown3 = node.Attributes["Xdown3"].Value;
-                    list.PianChaJiangScore3 = node.Attributes["pianchajiangscore3"].Value;
-                    list.PianChaShengScore3 = node.Attributes["pianchashengscore3"].Value;
+                    setting.PianChaShengScore = node.Attributes["pianchashengscore"].Value;
+                    setting.PianChaJiangScore = node.Attributes["pianchajiangscore"].Value;
+                    setting.IsUse = node.Attributes["isuse"].Value;
+                    setting.Xup2 = node.Attributes["Xup2"].Value;
+                    setting.Xup3 = node.Attributes["Xup3"].Value;
+                    setting.Xdown3 = node.Attributes["Xdown3"].Value;
+                    setting.PianChaJiangScore3 = node.Attributes["pianchajiangscore3"].Value;
+                    setting.PianChaShengScore3 = node.Attributes["pianchashengscore3"].Value;
                 }
 
             }
@@ -774,7 +774,7 @@ namespace BiddingApp.BLL
                 throw ex;
             }
 
-            return list;
+            return setting;
         }
         /// <summary>
         /// 保存文件
@@ -931,13 +931,13 @@ namespace BiddingApp.BLL
             XmlDocument document = new XmlDocument() { XmlResolver = null };
             document.Load(path);
             string oldname = document.SelectSingleNode("//info/field[@id='" + id + "']").InnerText;
-            string pa = Application.StartupPath + "\\File\\Attachment\\" + oldname;
+            string oldFile = Application.StartupPath + "\\File\\Attachment\\" + oldname;
 
             // The old attachment is deleted before the new reference is written. If saving fails,
             // the old file is already gone.
-            if (System.IO.File.Exists(pa))
+            if (System.IO.File.Exists(oldFile))
             {
-                System.IO.File.Delete(pa);
+                System.IO.File.Delete(oldFile);
             }
 
             XmlNode node = document.SelectSingleNode("//info/field[@id='" + id + "']");
@@ -1423,9 +1423,9 @@ namespace BiddingApp.BLL
         {
             try
             {
-                XmlDocument xmladown = new XmlDocument() { XmlResolver = null };
-                xmladown.Load(path);
-                XmlNode xn1 = xmladown.SelectSingleNode("//menu[@name='施工组织设计']");
+                XmlDocument document = new XmlDocument() { XmlResolver = null };
+                document.Load(path);
+                XmlNode xn1 = document.SelectSingleNode("//menu[@name='施工组织设计']");
                 XmlNodeList xnl = xn1.ChildNodes;
                 bool flag = false;
                 foreach (XmlNode xn2 in xnl)
@@ -1437,7 +1437,7 @@ namespace BiddingApp.BLL
                 }
                 if (flag == false)
                 {
-                    XmlElement xmlEle = xmladown.CreateElement("child");
+                    XmlElement xmlEle = document.CreateElement("child");
                     xmlEle.SetAttribute("id", sysMenu.Id);
                     xmlEle.SetAttribute("name", sysMenu.Name);
                     // New entries always open frmLoadDoc, start required and selected, and get
@@ -1452,7 +1452,7 @@ namespace BiddingApp.BLL
                     xmlEle.SetAttribute("js", "");
                     xmlEle.SetAttribute("isSelect", "true");
                     xn1.AppendChild(xmlEle);
-                    xmladown.Save(path);
+                    document.Save(path);
                 }
 
                 return true;
@@ -1874,14 +1874,14 @@ namespace BiddingApp.BLL
         /// <summary>
         /// 获取被授权人集合
         /// </summary>
-        /// <param name="xpath"></param>
+        /// <param name="path"></param>
         /// <returns></returns>
-        public List<People> GetPeople(string xpath)
+        public List<People> GetPeople(string path)
         {
             List<People> list = new List<People>();
 
             XmlDocument document = new XmlDocument() { XmlResolver = null };
-            document.Load(xpath);
+            document.Load(path);
             XmlNodeList nodes = document.SelectNodes("//data");
             foreach (XmlElement node in nodes)
             {
@@ -2012,15 +2012,15 @@ namespace BiddingApp.BLL
         /// <summary>
         /// 查询人员资料
         /// </summary>
-        /// <param name="xpath"></param>
+        /// <param name="path"></param>
         /// <param name="career"></param>
         /// <returns></returns>
-        public IList<information> getFileByXml(string xpath, string career)
+        public IList<information> getFileByXml(string path, string career)
         {
             IList<information> list = new List<information>();
 
             XmlDocument document = new XmlDocument() { XmlResolver = null };
-            document.Load(xpath);
+            document.Load(path);
             XmlNodeList nodes = document.SelectNodes("//data");
 
             if (career.Equals(""))
@@ -2583,16 +2583,16 @@ namespace BiddingApp.BLL
         /// <summary>
         /// 获取人员资料集合
         /// </summary>
-        /// <param name="xpath"></param>
+        /// <param name="path"></param>
         /// <returns></returns>
-        public List<CleanTenderInfo> GetCleanTenderList(string xpath)
+        public List<CleanTenderInfo> GetCleanTenderList(string path)
         {
             List<CleanTenderInfo> list = new List<CleanTenderInfo>();
             try
             {
 
                 XmlDocument document = new XmlDocument() { XmlResolver = null };
-                document.Load(xpath);
+                document.Load(path);
 
                 XmlNodeList nodes = document.SelectNodes("//node");
                 CleanTenderInfo model = null;

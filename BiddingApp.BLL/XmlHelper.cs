@@ -424,15 +424,15 @@ namespace BiddingApp.BLL
         #region  获取菜单
 
         /// <summary>
-        /// path is parsed as XML text by LoadXml, not opened as a file.
+        /// xml is the menu XML as text, parsed by LoadXml.
         /// </summary>
-        public static List<SysMenu> getMenus(string path,SysMenu.emRole role,bool boolComco,bool FileMemo)
+        public static List<SysMenu> getMenus(string xml,SysMenu.emRole role,bool boolComco,bool FileMemo)
         {
             List<SysMenu> list = new List<SysMenu>();
 
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.XmlResolver = null;
-            xmldoc.LoadXml(path);
+            xmldoc.LoadXml(xml);
             XmlNodeList menunodes = null;
 
             // boolComco false leaves out the menu with id 20, FileMemo false leaves out id 24, and
@@ -842,9 +842,9 @@ namespace BiddingApp.BLL
         {
             // {"@name","@readonly"} builds "self::field[@name and @readonly]", so each entry must be
             // an XPath predicate. The result is true if this node meets all of them.
-            string strEmp = "self::" + node.Name + "[" + string.Join(" and ", Attributes) + "]";
-            XmlNode nodes = node.SelectSingleNode(strEmp);
-            if (nodes == null)
+            string xpath = "self::" + node.Name + "[" + string.Join(" and ", Attributes) + "]";
+            XmlNode match = node.SelectSingleNode(xpath);
+            if (match == null)
             {
                 return false;
             }
@@ -863,9 +863,9 @@ namespace BiddingApp.BLL
         {
             // "@flie" builds "self::field[@flie]". The result is true if this node has that
             // attribute.
-            string strEmp = "self::" + node.Name + "[" + Attribute + "]";
-            XmlNode nodes = node.SelectSingleNode(strEmp);
-            if (nodes == null)
+            string xpath = "self::" + node.Name + "[" + Attribute + "]";
+            XmlNode match = node.SelectSingleNode(xpath);
+            if (match == null)
             {
                 return false;
             }

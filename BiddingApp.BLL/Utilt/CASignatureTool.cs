@@ -29,8 +29,8 @@ namespace BiddingApp.BLL.Utilt
 
                 string uri = "ws://localhost:12345";//subsignstart(获取数字签名服务) 
 
-                WebSocketClient WebSocketClient = new WebSocketClient();
-                WebSocketClient.WebSocket(json);
+                WebSocketClient client = new WebSocketClient();
+                client.WebSocket(json);
 
             }
             catch (Exception ex)
@@ -53,8 +53,8 @@ namespace BiddingApp.BLL.Utilt
 
                 string uri = "ws://localhost:12345";//subsignstart(获取数字签名服务) 
 
-                WebSocketClient WebSocketClient = new WebSocketClient();
-                WebSocketClient.WebSocket(msg);
+                WebSocketClient client = new WebSocketClient();
+                client.WebSocket(msg);
 
             }
             catch (Exception ex)

@@ -21,8 +21,8 @@ namespace BiddingApp.BLL.Utilt
             // The open command is stored as the default value, with the path followed by "%1".
             // Stripping that placeholder leaves the executable path. If the protocol is not
             // registered, key is null and this throws.
-            string ss = key.GetValue("").ToString();
-            string path = ss.Replace("\"%1\"", "").Trim();
+            string command = key.GetValue("").ToString();
+            string path = command.Replace("\"%1\"", "").Trim();
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardOutput = true;
