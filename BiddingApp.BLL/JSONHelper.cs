@@ -24,8 +24,7 @@ namespace BiddingApp.BLL
         public static string EncBase64(string strKey)
         {
             Byte[] b = Encoding.Default.GetBytes(strKey);
-            string r = Convert.ToBase64String(b);
-            return r;
+            return Convert.ToBase64String(b);
         }
     }
 }

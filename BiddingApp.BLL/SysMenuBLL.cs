@@ -121,7 +121,7 @@ namespace BiddingApp.BLL
                     int childCount = xmlNode.ChildNodes.Count;
                     while (xmlNode.SelectSingleNode("child[@id='" + parentId + "0" + childCount + "']") != null) childCount++;
                     XmlElement xmlEle = doc.CreateElement("child");
-                    xmlEle.SetAttribute("id", parentId.ToString() + "0" + childCount++);
+                    xmlEle.SetAttribute("id", parentId + "0" + childCount++);
                     xmlEle.SetAttribute("img", string.Empty);
                     xmlEle.SetAttribute("name", child.Name);
                     xmlEle.SetAttribute("form", "frmLoadDoc");

@@ -61,7 +61,7 @@ namespace BiddingApp.BLL
             XmlNode node = document.SelectSingleNode("//field[@name='" + NAME + "']");
             if (node != null)
             {
-                value = node.InnerText.ToString();
+                value = node.InnerText;
             }
             return value;
         }
@@ -75,13 +75,13 @@ namespace BiddingApp.BLL
             ProjectEntity projectInfo = new ProjectEntity();
             XmlDocument document = new XmlDocument() { XmlResolver = null };
             document.Load(xmlFilePath);
-            projectInfo.ProjectNo = document.SelectSingleNode("//field[@name='项目编码']").InnerText.ToString();
-            projectInfo.ProjectName = document.SelectSingleNode("//field[@name='项目名称']").InnerText.ToString();
-            projectInfo.ParaName = document.SelectSingleNode("//field[@name='标段名称']").InnerText.ToString();
-            projectInfo.ParaNo = document.SelectSingleNode("//field[@name='标段编号']").InnerText.ToString();
-            projectInfo.ConstructerName = document.SelectSingleNode("//field[@name='建设单位']").InnerText.ToString();
-            projectInfo.DelegateName = document.SelectSingleNode("//field[@name='招标代理']").InnerText.ToString();
-            projectInfo.IsCombine = document.SelectSingleNode("//field[@name='联合体投标']").InnerText.ToString();
+            projectInfo.ProjectNo = document.SelectSingleNode("//field[@name='项目编码']").InnerText;
+            projectInfo.ProjectName = document.SelectSingleNode("//field[@name='项目名称']").InnerText;
+            projectInfo.ParaName = document.SelectSingleNode("//field[@name='标段名称']").InnerText;
+            projectInfo.ParaNo = document.SelectSingleNode("//field[@name='标段编号']").InnerText;
+            projectInfo.ConstructerName = document.SelectSingleNode("//field[@name='建设单位']").InnerText;
+            projectInfo.DelegateName = document.SelectSingleNode("//field[@name='招标代理']").InnerText;
+            projectInfo.IsCombine = document.SelectSingleNode("//field[@name='联合体投标']").InnerText;
             return projectInfo;
         }
 
@@ -100,42 +100,42 @@ namespace BiddingApp.BLL
             XmlNode node = document.SelectSingleNode("//field[@key='tenderPrice']");
             if (node != null)
             {
-                projectInfo.TenderPrice = node.InnerText.ToString();
+                projectInfo.TenderPrice = node.InnerText;
             } 
             node = document.SelectSingleNode("//field[@key='date']");
             if (node != null)
             {
-                projectInfo.CompleteDays = node.InnerText.ToString();
+                projectInfo.CompleteDays = node.InnerText;
             }
             node = document.SelectSingleNode("//field[@key='margin']");
             if (node != null)
             {
-                projectInfo.TendInsurance = node.InnerText.ToString();
+                projectInfo.TendInsurance = node.InnerText;
             }
             node = document.SelectSingleNode("//field[@key='quality']");
             if (node != null)
             {
-                projectInfo.QualityAnnounce = node.InnerText.ToString();
+                projectInfo.QualityAnnounce = node.InnerText;
             }
             node = document.SelectSingleNode("//field[@key='manager']");
             if (node != null)
             {
-                projectInfo.ProjectManager = node.InnerText.ToString();
+                projectInfo.ProjectManager = node.InnerText;
             }
             node = document.SelectSingleNode("//field[@key='companyName']");
             if (node != null)
             {
-                projectInfo.TenderCorp = node.InnerText.ToString();
+                projectInfo.TenderCorp = node.InnerText;
             } 
             node = document.SelectSingleNode("//field[@key='tenderPriceBig']");
             if (node != null)
             {
-                projectInfo.TenderPriceBig = node.InnerText.ToString();
+                projectInfo.TenderPriceBig = node.InnerText;
             } 
             node = document.SelectSingleNode("//field[@key='marginBig']");
             if (node != null)
             {
-                projectInfo.TendInsuranceBig = node.InnerText.ToString();
+                projectInfo.TendInsuranceBig = node.InnerText;
             }
             return projectInfo;
         }
@@ -290,7 +290,6 @@ namespace BiddingApp.BLL
         public string GetParamSettingAttributeByName(string path,string name,string attributeName)
         {
             string result = "";
-            Data data = new Data();
             XmlDocument document = new XmlDocument() { XmlResolver = null };
             document.Load(path);
             XmlNodeList list = document.SelectNodes("//node");
@@ -853,8 +852,7 @@ namespace BiddingApp.BLL
 
             foreach (XmlNode node in nodes)
             {
-               bool  bb= XmlHelper.isAttribute(node, "@id", "@name", "@file");
-               if (bb)
+               if (XmlHelper.isAttribute(node, "@id", "@name", "@file"))
                {
                    Data data = new Data();
                    data.ID = node.Attributes["id"].Value;
@@ -1501,8 +1499,6 @@ namespace BiddingApp.BLL
 
             string path = Application.StartupPath + "\\\\File\\\\TenderMenu.xml";
 
-            SysMenu sysMenu = new SysMenu();
-
             XmlDocument document = new XmlDocument() { XmlResolver = null };
             document.Load(path);
             XmlNodeList nodes = document.SelectNodes("//child");
@@ -1647,7 +1643,6 @@ namespace BiddingApp.BLL
                 // rows for that child.
                 for(int i=0;i<menuid.Length;i++)
                 {
-                    string ss = menuid[i];
                     if (node.Attributes["id"].Value.Equals(menuid[i]))//匹配成功获取它的children
                     {
                         DataRow row = result.NewRow();//新建一行，获取
@@ -1680,7 +1675,6 @@ namespace BiddingApp.BLL
             {
                 for (int i = 0; i < menuid.Length; i++)
                 {
-                    string ss = menuid[i];
                     if (node.Attributes["id"].Value.Equals(menuid[i]))//匹配成功获取它的children
                     {
                         DataRow row = result.NewRow();//新建一行，获取
@@ -1713,7 +1707,6 @@ namespace BiddingApp.BLL
             {
                 for (int i = 0; i < menuid.Length; i++)
                 {
-                    string ss = menuid[i];
                     if (node.Attributes["id"].Value.Equals(menuid[i]))//匹配成功获取它的children
                     {
                         DataRow row = result.NewRow();//新建一行，获取
@@ -1978,7 +1971,7 @@ namespace BiddingApp.BLL
 
             foreach (XmlNode node in nodes)
             {
-                if (node.Attributes[attributes].Value.Trim().ToString() == value)
+                if (node.Attributes[attributes].Value.Trim() == value)
                 {
                     node.ParentNode.RemoveChild(node);
                     document.Save(path);

@@ -251,7 +251,7 @@ namespace BiddingApp.BLL
             XmlNodeList nodes = doc.SelectNodes("//field");
             foreach (XmlNode item in nodes)
             {
-                if (item.Attributes["name"].Value.Trim().ToString() == data.Name.Trim().ToString())
+                if (item.Attributes["name"].Value.Trim() == data.Name.Trim())
                 {
                     item.ParentNode.RemoveChild(item);
                     doc.Save(path);
@@ -271,7 +271,7 @@ namespace BiddingApp.BLL
             {
                 // Unlike the Data overload, only the stored name is trimmed here; columns is
                 // compared exactly as passed in.
-                if (item.Attributes["name"].Value.Trim().ToString() == columns)
+                if (item.Attributes["name"].Value.Trim() == columns)
                 {
                     item.ParentNode.RemoveChild(item);
                     doc.Save(path);
@@ -299,7 +299,7 @@ namespace BiddingApp.BLL
                 Data data = new Data();
                 if (isAttribute(node, "@name"))//添加名称
                 {
-                    data.Name = Convert.ToString(node.Attributes["name"].Value);
+                    data.Name = node.Attributes["name"].Value;
                 }
                 data.Value = node.InnerText;//添加内容
                 //添加只读属性
@@ -319,23 +319,23 @@ namespace BiddingApp.BLL
                 // side breaks the round trip.
                 if (isAttribute(node, "@flie"))
                 {
-                    data.flie = Convert.ToString(node.Attributes["flie"].Value);
+                    data.flie = node.Attributes["flie"].Value;
                 }
 
                 if (isAttribute(node, "@namespaceName"))
                 {
-                    data.namespaceName = Convert.ToString(node.Attributes["namespaceName"].Value);
+                    data.namespaceName = node.Attributes["namespaceName"].Value;
                 }
 
 
                 if (isAttribute(node, "@tenderForm"))
                 {
-                    data.tenderForm = Convert.ToString(node.Attributes["tenderForm"].Value);
+                    data.tenderForm = node.Attributes["tenderForm"].Value;
                 }
 
                 if (isAttribute(node, "@message"))
                 {
-                    data.message = Convert.ToString(node.Attributes["message"].Value);
+                    data.message = node.Attributes["message"].Value;
                 }
 
 
@@ -351,7 +351,6 @@ namespace BiddingApp.BLL
         /// </summary>
         public static  void clearData(string path)
         {
-            IList<Data> data = new List<Data>();
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(path);
@@ -468,11 +467,11 @@ namespace BiddingApp.BLL
                 // A bidder skips menus with an empty bidForm, and a tenderer skips menus with an
                 // empty tenderForm. Every menu must carry bidForm, tenderForm, id, name, img,
                 // productNamde and namespaceName, or the loop throws NullReferenceException.
-                if (string.IsNullOrEmpty(item.Attributes["bidForm"].Value.ToString()) && role == SysMenu.emRole.bidder)
+                if (string.IsNullOrEmpty(item.Attributes["bidForm"].Value) && role == SysMenu.emRole.bidder)
                 {
                     continue;
                 }
-                else if (string.IsNullOrEmpty(item.Attributes["tenderForm"].Value.ToString()) && role == SysMenu.emRole.tenderer)
+                else if (string.IsNullOrEmpty(item.Attributes["tenderForm"].Value) && role == SysMenu.emRole.tenderer)
                 {
                     continue;
                 }
@@ -559,7 +558,6 @@ namespace BiddingApp.BLL
         {
             // Returns null when the file fails to load, the node is missing, the node has no
             // attributes, or the named attribute is absent.
-            string result = string.Empty;
             System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
             xmlDocument.XmlResolver = null;
             System.Xml.XmlAttribute xmlAttribute = null;
@@ -888,7 +886,7 @@ namespace BiddingApp.BLL
             XmlNodeList nodes = doc.SelectNodes("//data");
             foreach (XmlNode item in nodes)
             {
-                if (item.Attributes["empfunction"].Value.Trim().ToString() == columns)
+                if (item.Attributes["empfunction"].Value.Trim() == columns)
                 {
                     item.ParentNode.RemoveChild(item);
                     doc.Save(path);

@@ -27,8 +27,6 @@ namespace BiddingApp.BLL.Utilt
                 string json = getJson( awaitingSignatureFilePath,  awaitingSignatureFileName,  signatureFileSavePath
              ,  signatureFileName,  awaitingSignatureFileType);
 
-                string uri = "ws://localhost:12345";//subsignstart(获取数字签名服务) 
-
                 WebSocketClient client = new WebSocketClient();
                 client.WebSocket(json);
 
@@ -50,8 +48,6 @@ namespace BiddingApp.BLL.Utilt
             {
                 string msg = getJson( awaitingSignatureFilePath, awaitingSignatureFileName, signatureFileSavePath
              , signatureFileName, awaitingSignatureFileType);
-
-                string uri = "ws://localhost:12345";//subsignstart(获取数字签名服务) 
 
                 WebSocketClient client = new WebSocketClient();
                 client.WebSocket(msg);

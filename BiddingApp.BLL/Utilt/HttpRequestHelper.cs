@@ -170,7 +170,7 @@ namespace BiddingApp.BLL.Utilt
             using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
             {
                 result = reader.ReadToEnd();
-                Console.WriteLine("结果：" + result.ToString());
+                Console.WriteLine("结果：" + result);
             }
             return result;
         }
@@ -226,7 +226,7 @@ namespace BiddingApp.BLL.Utilt
             using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
             {
                 result = reader.ReadToEnd();
-                Console.WriteLine("结果：" + result.ToString());
+                Console.WriteLine("结果：" + result);
             }
             return result;
         }
@@ -284,7 +284,7 @@ namespace BiddingApp.BLL.Utilt
                 using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                 {
                     result = reader.ReadToEnd();
-                    Console.WriteLine("结果：" + result.ToString());
+                    Console.WriteLine("结果：" + result);
                 }
                 return result;
             }
@@ -301,11 +301,11 @@ namespace BiddingApp.BLL.Utilt
                     using (StreamReader errorReader = new StreamReader(errorStream, Encoding.UTF8))
                     {
                         result = errorReader.ReadToEnd();
-                        Console.WriteLine("结果：" + result.ToString());
+                        Console.WriteLine("结果：" + result);
                         return result;
                     }
                 }
-                Console.WriteLine("结果：" + ex.Message.ToString());
+                Console.WriteLine("结果：" + ex.Message);
                 return ex.Message;
 
             }
@@ -330,11 +330,8 @@ namespace BiddingApp.BLL.Utilt
                     break;
 
                 case "Signature":
-                    string uid = Guid.NewGuid().ToString();
-
                     config.clientId = "YOUR_CLIENT_ID";
                     config.clientSecret = "YOUR_CLIENT_SECRET";
-                    config.timestamp = config.timestamp;
                     config.authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(config.clientId + ":" + config.clientSecret));
                     Dictionary<string, object> dicTree = new Dictionary<string, object>();
                     dicTree.Add("Authorization", config.authorization);
@@ -365,20 +362,14 @@ namespace BiddingApp.BLL.Utilt
                     {
                         signResult = dataJson["message"].ToString();
                     }
-                    // This local SM3 result is computed from the same input, but it is not the
-                    // value that gets returned.
-                    string signature = HmacSm3Signer.Signsm3String(tokenStr + salt, config.signatureSecret);
                     data = signResult;
                     break;
 
 
 
                 case "SignatureQu":
-                    string uid1 = Guid.NewGuid().ToString();
-
                     config.clientId = "YOUR_CLIENT_ID";
                     config.clientSecret = "YOUR_CLIENT_SECRET";
-                    config.timestamp = config.timestamp;
                     config.authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(config.clientId + ":" + config.clientSecret));
                     Dictionary<string, object> dicTree1 = new Dictionary<string, object>();
                     dicTree1.Add("Authorization", config.authorization);
@@ -408,11 +399,8 @@ namespace BiddingApp.BLL.Utilt
 
 
                 case "SignatureuserinfoQu":
-                    string uid2 = Guid.NewGuid().ToString();
-
                     config.clientId = "YOUR_CLIENT_ID";
                     config.clientSecret = "YOUR_CLIENT_SECRET";
-                    config.timestamp = config.timestamp;
                     config.authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(config.clientId + ":" + config.clientSecret));
                     Dictionary<string, object> dicTree2 = new Dictionary<string, object>();
                     dicTree2.Add("Authorization", config.authorization);
@@ -483,7 +471,7 @@ namespace BiddingApp.BLL.Utilt
                     using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                     {
                         result = reader.ReadToEnd();
-                        Console.WriteLine("结果：" + result.ToString());
+                        Console.WriteLine("结果：" + result);
                     }
                 }
             }
@@ -520,7 +508,7 @@ namespace BiddingApp.BLL.Utilt
                     using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                     {
                         result = reader.ReadToEnd();
-                        Console.WriteLine("结果：" + result.ToString());
+                        Console.WriteLine("结果：" + result);
                     }
                 }
             }
