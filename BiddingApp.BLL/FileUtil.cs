@@ -155,7 +155,7 @@ namespace BiddingApp.BLL
                 {
                     FileStream streamWriter = File.Create(toPath + theEntry.Name);
                     int size = 2048;
-                    byte[] data = new byte[2048];
+                    byte[] data = new byte[size];
                     while (true)
                     {
                         size = s.Read(data, 0, data.Length);
@@ -220,7 +220,7 @@ namespace BiddingApp.BLL
                             using (FileStream streamWriter = new FileStream(strDir, FileMode.Create, FileAccess.Write))
                             {
                                 int size = 2048;
-                                byte[] data = new byte[2048];
+                                byte[] data = new byte[size];
                                 do
                                 {
                                     try
@@ -349,7 +349,7 @@ namespace BiddingApp.BLL
                 while (lPosition < checkTPosition)
                 {
                     //从原文件读入100个字节
-                    iRead = fs.Read(bs, 0, 100);
+                    iRead = fs.Read(bs, 0, bs.Length);
                     //写入新文件(加密后得)
                     cStream.Write(bs, 0, iRead);
                     //位置递增
@@ -398,7 +398,7 @@ namespace BiddingApp.BLL
 
                 while (lPosition < checkTPosition)
                 {
-                    iRead = fs.Read(bs, 0, 100);
+                    iRead = fs.Read(bs, 0, bs.Length);
                     cStream.Write(bs, 0, iRead);
                     lPosition = lPosition + iRead;
                 }

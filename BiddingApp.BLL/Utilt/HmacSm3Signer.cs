@@ -68,7 +68,7 @@ namespace BiddingApp.BLL.Utilt
             hmac.DoFinal(signature, 0);
 
             byte[] byteHmacSM3Sub = new byte[20];
-            Array.Copy(signature, 0, byteHmacSM3Sub, 0,20);
+            Array.Copy(signature, 0, byteHmacSM3Sub, 0, byteHmacSM3Sub.Length);
             return Convert.ToBase64String(byteHmacSM3Sub);
         }
         /// <summary>
