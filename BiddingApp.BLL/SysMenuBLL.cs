@@ -149,7 +149,7 @@ namespace BiddingApp.BLL
         /// <param name="parentId"></param>
         /// <param name="child"></param>
         /// <returns></returns>
-        public static bool SaveTenderMenu2(string path, string parentId, SysMenu child)
+        public static bool SaveTenderMenuWithId(string path, string parentId, SysMenu child)
         {
             try
             {

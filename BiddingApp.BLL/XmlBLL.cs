@@ -743,7 +743,7 @@ namespace BiddingApp.BLL
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        public MethodSetting GetMethodSetting2(string path)
+        public MethodSetting GetPriceFormulaSetting(string path)
         {
             MethodSetting setting = new MethodSetting();
 
@@ -1322,7 +1322,7 @@ namespace BiddingApp.BLL
                     sqmodel = new MethodSetting();
                     sqmodel.Name = node.Attributes["name"].Value;
                     // Attribute names here are case-sensitive and mixed-case (IsUse, Xup, Score).
-                    // They are not the lowercase ones GetMethodSetting2 reads.
+                    // They are not the lowercase ones GetPriceFormulaSetting reads.
                     sqmodel.Methodvalue = node.Attributes["Methodvalue"].Value;
                     sqmodel.IsUse = node.Attributes["IsUse"].Value;
 

@@ -44,7 +44,7 @@ namespace BiddingApp.Tests
             MethodSetting page = bll.GetMethodSetting(TestApp.PathOf("File", "Xml", "MethodSettingPage.xml"));
             Assert.Equal(new[] { "4", "2", "1", "5", "2", "9" }, new[] { page.Methodvalue, page.isdouble, page.islimit, page.count, page.IsUse, page.Xdown3 });
             string method = TestApp.PathOf("File", "Xml", "MethodSetting.xml");
-            MethodSetting formula = bll.GetMethodSetting2(method);
+            MethodSetting formula = bll.GetPriceFormulaSetting(method);
             Assert.Equal(new[] { "2", "9" }, new[] { formula.IsUse, formula.Xdown3 });
             Assert.Equal("18000", bll.getMethodByPath(method, "权重").dailimoney);
             Assert.Equal("按得分由高到低排序", bll.getMethodValue(method, "评分汇总规则"));

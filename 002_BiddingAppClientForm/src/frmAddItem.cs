@@ -72,7 +72,7 @@ namespace BiddingApp.ClientForm
             {
                 File.Copy(this.sourceFile, GetPath("File\\Doc\\" + item.File), true);
             }
-            SysMenuBLL.SaveTenderMenu2(GetPath("File\\TenderMenu.xml"), parent.Id, item);
+            SysMenuBLL.SaveTenderMenuWithId(GetPath("File\\TenderMenu.xml"), parent.Id, item);
             base.DialogResult = DialogResult.OK;
             base.Close();
         }

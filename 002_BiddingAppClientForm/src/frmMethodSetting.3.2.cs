@@ -47,7 +47,7 @@ namespace BiddingApp.ClientForm
                 MethodSetting methodSetting = xmlBLL.GetMethodSetting(path);
                 Money money = xmlBLL.getMethodByPath(GetPath("File/Xml/MethodSetting.xml"), "权重");
                 string noteSummary = xmlBLL.getMethodValue(GetPath("File/Xml/MethodSetting.xml"), "评分汇总规则");
-                MethodSetting method2 = _xmlBll.GetMethodSetting2(GetPath("File/Xml/MethodSetting.xml"));
+                MethodSetting method2 = _xmlBll.GetPriceFormulaSetting(GetPath("File/Xml/MethodSetting.xml"));
                 string jiarentecn = null;//技术评分标题
                 string jiarentecnad = null;//技术附加评分标题
                 IList<ParamInfo> titleList = xmlBLL.GetScoreXml(scorePath);//获得标题栏集合

@@ -48,7 +48,7 @@ namespace BiddingApp.ClientForm
                 BiddingApp.Entity.Money jiageset = xmlBLL.getMethodByPath(GetPath("File/Xml/MethodSetting.xml"), "权重");
                 // This text becomes the 评标办法 cell line by line. Null makes the Split below throw.
                 string hzexplain = xmlBLL.getMethodValue(GetPath("File/Xml/MethodSetting.xml"), "评分汇总规则");
-                BiddingApp.Entity.MethodSetting method2 = BaseForm._xmlBll.GetMethodSetting2(GetPath("File/Xml/MethodSetting.xml"));
+                BiddingApp.Entity.MethodSetting method2 = BaseForm._xmlBll.GetPriceFormulaSetting(GetPath("File/Xml/MethodSetting.xml"));
                 // HZ and HZ1 stay null unless the technical or additional-technical key occurs. A
                 // null value suppresses both the breakdown line and the detail table for that
                 // category.
