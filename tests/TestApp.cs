@@ -32,7 +32,7 @@ namespace BiddingApp.Tests
             {
                 Directory.Delete(target, true);
             }
-            Copy(Path.Combine(Repo(), "002_BiddingAppClientForm", "File"), target);
+            Copy(Path.Combine(Repo(), "BiddingApp.ClientForm", "File"), target);
             return target;
         }
 
