@@ -58,10 +58,10 @@ namespace BiddingApp.ClientForm
            foreach (string str in list)
            {
                TabPage tabpage = new TabPage();
-               tabpage.Text = str.ToString();
+               tabpage.Text = str;
                // loadList reads this key back as Key, so add, edit and delete act on the selected
                // tab's category.
-               tabpage.Tag = BaseForm._xmlBll.GetParamSettingAttributeByName(scoreXmlPath, tabpage.Text, "key"); ;
+               tabpage.Tag = BaseForm._xmlBll.GetParamSettingAttributeByName(scoreXmlPath, tabpage.Text, "key");
                string isshow= BaseForm._xmlBll.GetParamSettingAttributeByName(scoreXmlPath, tabpage.Text, "isshow");
                Panel pnlGrid = new Panel();
                pnlGrid.Dock = DockStyle.Fill;
@@ -186,7 +186,7 @@ namespace BiddingApp.ClientForm
                                     {
                                         frmPriceScore frm = new frmPriceScore();
                                         frm.Key = this.Key;
-                                        frm.ID = mRow.Cells[5].Value.ToString();
+                                        frm.ID = mRow.Cells["id"].Value.ToString();
                                         frm.ShowDialog();
                                     }
                                     else
@@ -203,7 +203,7 @@ namespace BiddingApp.ClientForm
                                 {
                                     frmParamSettingManager frm = new frmParamSettingManager();
                                     frm.Key = this.Key;
-                                    frm.ID = mRow.Cells[3].Value.ToString();
+                                    frm.ID = mRow.Cells["id"].Value.ToString();
                                     frm.ShowDialog();
                                 }
                                 ClearDv(TabC);
@@ -323,10 +323,9 @@ namespace BiddingApp.ClientForm
                 foreach (ParamInfo info in list)
                 {
                     i++;
-                    ParamInfo pinfo = info;
                     // NO is renumbered from 1 in display order and written back on every load.
                     // After the second of three items is deleted, the former third is stored as 2.
-                    pinfo.NO = i+"";
+                    info.NO = i+"";
                     DataGridViewRow mRow = new DataGridViewRow();
                     DataGridViewCell mCell = new DataGridViewTextBoxCell();
                     mCell.Value = i;
@@ -354,8 +353,8 @@ namespace BiddingApp.ClientForm
                     mRow.Cells.Add(mCell);
                     dv.Rows.Add(mRow);
                     // A failed write-back is reported for that item only, and loading continues.
-                    if (!BaseForm._xmlBll.UpdateParamSetting(pinfo, GetPath("File/Xml/DetailParamSetting.xml"), key)){
-                        MessageBox.Show("读取失败："+pinfo.name);
+                    if (!BaseForm._xmlBll.UpdateParamSetting(info, GetPath("File/Xml/DetailParamSetting.xml"), key)){
+                        MessageBox.Show("读取失败："+info.name);
                     }
                     
                 }

@@ -73,8 +73,6 @@ namespace BiddingApp.ClientForm
                 designID = designID + dr.Row[listMenu.ValueMember].ToString() + ",";
                 design = design + dr.Row[listMenu.DisplayMember].ToString() + ",";
             }
-            string emptyPath = Application.StartupPath + "\\\\File\\\\Doc\\\\Empty.doc";
-            string tenderMenu = Application.StartupPath + "\\\\File\\\\TenderMenu.xml";
             ParamInfo info = new ParamInfo();
             info.name = txtName.Text.Trim();
             info.standard = txtMemo.Text.Trim();
@@ -98,8 +96,7 @@ namespace BiddingApp.ClientForm
 
                 // The new id is the local time down to the hundredth of a second, each field
                 // zero-padded, so items added in different hundredths never share an id.
-                DateTime dNow = DateTime.Now;
-                info.id = dNow.ToString("yyyyMMddHHmmssff");
+                info.id = DateTime.Now.ToString("yyyyMMddHHmmssff");
                 _xmlBll.AddDetailParam(info, path, Key);
             }
             else

@@ -102,8 +102,7 @@ namespace BiddingApp.ClientForm
             if (String.IsNullOrEmpty(ID))
             {
                 // The new id is the local time down to the hundredth of a second, as frmParamSettingManager gives it.
-                DateTime dNow = DateTime.Now;
-                info.id = dNow.ToString("yyyyMMddHHmmssff");
+                info.id = DateTime.Now.ToString("yyyyMMddHHmmssff");
                 _xmlBll.AddDetailParam(info, path, Key);
             }
             else
