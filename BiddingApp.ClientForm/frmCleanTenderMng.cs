@@ -76,17 +76,17 @@ namespace BiddingApp.ClientForm
         /// <param name="e"></param>
         private void cmbCleanTenderOptions_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string prjType = "";
+            string optionName = "";
             if (cmbCleanTenderOptions.SelectedItem != null)
             {
-                prjType = cmbCleanTenderOptions.Text;
+                optionName = cmbCleanTenderOptions.Text;
             }
             else
             {
                 return;
             }
 
-            // Every criterion page is detached from tabControl1 before JempType attaches the
+            // Every criterion page is detached from tabControl1 before JumpType attaches the
             // selected one. After this, only the page for the chosen criterion is shown.
             tabPyingyezhizhao.Parent = null;
             tabPheadzizhi.Parent = null;
@@ -101,7 +101,7 @@ namespace BiddingApp.ClientForm
             tabPother.Parent = null;
             // The page for the chosen criterion is attached after all pages have been detached.
             // Reversing this order would hide it again.
-            JempType(prjType);
+            JumpType(optionName);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace BiddingApp.ClientForm
         /// <param name="e"></param>
         private void btnAddZiZhi_Click(object sender, EventArgs e)
         {
-            // The text returned through frm.Name is passed to LoadComapnyZiZhi, so it must use the
+            // The text returned through frm.Name is passed to LoadCompanyZiZhi, so it must use the
             // "qualification,level;" layout. Rows are appended only when the dialog returns OK.
             frmCompanyZiZhi frm = new frmCompanyZiZhi("123");
             frm.ShowDialog();
@@ -119,7 +119,7 @@ namespace BiddingApp.ClientForm
 
             if (frm.DialogResult == DialogResult.OK)
             {
-                LoadComapnyZiZhi(name);
+                LoadCompanyZiZhi(name);
             }
             frm.Dispose();
         }
@@ -128,7 +128,7 @@ namespace BiddingApp.ClientForm
         /// 加载企业资质
         /// </summary>
         /// <param name="zizhi"></param>
-        private void LoadComapnyZiZhi(string zizhi)
+        private void LoadCompanyZiZhi(string zizhi)
         {
             //初始化企业资质表格
             if (dgvCompanyZiZhi.Columns.Count <= 0)
@@ -141,14 +141,13 @@ namespace BiddingApp.ClientForm
 
             if (!string.IsNullOrEmpty(zizhi))
             {
-                string comJigou = zizhi;
                 DataGridViewRow row;
                 DataGridViewCell cell;
                 // Each entry is split on the first comma: the text before it fills the
                 // qualification column and everything after it fills the level column. For
                 // "A,1;B,2;", the trailing ';' is trimmed first, giving rows (A,1) and (B,2). An
                 // entry with no comma at all cannot be split this way.
-                string[] array = comJigou.TrimEnd(';').Split(';');
+                string[] array = zizhi.TrimEnd(';').Split(';');
 
                 if (array.Length > 0)
                 {
@@ -188,7 +187,6 @@ namespace BiddingApp.ClientForm
             {
                 // Only the block whose title equals the combo text runs, so one click saves at
                 // most one criterion.
-                List<CleanTenderInfo> lst = new List<CleanTenderInfo>();
                 CleanTenderInfo tenderInfo = new CleanTenderInfo();
 
                 #region 企业资质
@@ -197,10 +195,10 @@ namespace BiddingApp.ClientForm
                 {
                     tenderInfo.name = "企业资质";
                     string zizhi = "";
-                    string insturctions = "";
+                    string instructions = "";
                     // Each grid row is written as "qualification,level;". Two rows (A,1) and (B,2)
                     // give companyzizhi "A,1;B,2;" and instructions
-                    // "企业资质：A,资质等级：1;企业资质：B,资质等级：2;". LoadComapnyZiZhi reads back exactly this
+                    // "企业资质：A,资质等级：1;企业资质：B,资质等级：2;". LoadCompanyZiZhi reads back exactly this
                     // layout.
                     for (int j = 0; j < dgvCompanyZiZhi.RowCount; j++)
                     {
@@ -210,15 +208,15 @@ namespace BiddingApp.ClientForm
 
                             // Even columns are labelled as the qualification and odd columns as
                             // its level, which matches the two columns created in
-                            // LoadComapnyZiZhi.
+                            // LoadCompanyZiZhi.
                             switch (i % 2)
                             {
                                 case 0:
-                                    insturctions = insturctions + "企业资质：" + dgvCompanyZiZhi[i, j].Value + ",";
-                                    break; ;
+                                    instructions = instructions + "企业资质：" + dgvCompanyZiZhi[i, j].Value + ",";
+                                    break;
                                 case 1:
                                 default:
-                                    insturctions = insturctions + "资质等级：" + dgvCompanyZiZhi[i, j].Value + ","; ;
+                                    instructions = instructions + "资质等级：" + dgvCompanyZiZhi[i, j].Value + ",";
                                     break;
                             }
                         }
@@ -226,12 +224,12 @@ namespace BiddingApp.ClientForm
                         // Only the current row's trailing comma is removed, so an empty level
                         // keeps the comma that separates it from the qualification.
                         zizhi = zizhi.Remove(zizhi.Length - 1);
-                        insturctions = insturctions.TrimEnd(',');
+                        instructions = instructions.TrimEnd(',');
                         zizhi += ";";
-                        insturctions += ";";
+                        instructions += ";";
                     }
                     tenderInfo.companyzizhi = zizhi;
-                    tenderInfo.instructions = insturctions;
+                    tenderInfo.instructions = instructions;
 
                     // A non-empty Key means an existing node, matched by name, is updated in
                     // place. Otherwise a new criterion is appended. Every block below follows the
@@ -566,12 +564,12 @@ namespace BiddingApp.ClientForm
         /// <summary>
         /// 根据选择类型，初始界面
         /// </summary>
-        /// <param name="prjType"></param>
-        private void JempType(string prjType)
+        /// <param name="optionName"></param>
+        private void JumpType(string optionName)
         {
             // The case labels must match the display names bound in DataBind and the names tested
             // in btnSave and LoadData. A name with no case leaves every page detached.
-            switch (prjType)
+            switch (optionName)
             {
                 case "企业资质":
                     tabPcompanyzizhi.Text = "企业资质";
@@ -639,10 +637,9 @@ namespace BiddingApp.ClientForm
         {
             if (!string.IsNullOrEmpty(Key))
             {
-                CleanTenderInfo cleanTender = new CleanTenderInfo();
                 // Key is the criterion name. It locates the node in the XML file and also picks
                 // which page is restored.
-                cleanTender = xml_Bll.GetCleanTenderNode(path, Key);
+                CleanTenderInfo cleanTender = xml_Bll.GetCleanTenderNode(path, Key);
 
                 // Setting Text to an entry's display text selects that entry. This raises
                 // SelectedIndexChanged, which swaps in the matching tab page before the switch
@@ -657,7 +654,7 @@ namespace BiddingApp.ClientForm
 
                         // The stored rows are appended to whatever the grid already holds.
                         string zizhi = cleanTender.companyzizhi;
-                        LoadComapnyZiZhi(zizhi);
+                        LoadCompanyZiZhi(zizhi);
                         break;
                     case "企业业绩":
                         tabPcompanyyeji.Parent = tabControl1;
