@@ -45,7 +45,7 @@ namespace BiddingApp.ClientForm
         /// <summary>
         /// Static, so one flag is shared by every form deriving from this class.
         /// </summary>
-        protected static bool IsGenerateed = false;
+        protected static bool IsGenerated = false;
 
         /// <summary>
         /// Shared by GetCAInfoNew and CAidNew; each call reconfigures and reloads it, and vCert
@@ -156,8 +156,7 @@ namespace BiddingApp.ClientForm
             // The base name must match the embedded resource; an unknown image name gives a null
             // Image.
             ResourceManager resourceManager = new ResourceManager("BiddingApp.ClientForm.ImgResource", typeof(ImgResource).Assembly);
-            Image img = (Image)resourceManager.GetObject(imgname);
-            return img;
+            return (Image)resourceManager.GetObject(imgname);
         }
 
         /// <summary>
@@ -287,59 +286,59 @@ namespace BiddingApp.ClientForm
                 {
                     // Titles are matched exactly, and each test is independent, so one title can
                     // match only its own branch and unmatched fields keep their current text.
-                    if (element.GetAttribute("title").ToString().Equals("项目名称"))
+                    if (element.GetAttribute("title").Equals("项目名称"))
                     {
                         element.InnerText = _prj.ProjectName;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("标段名称"))
+                    if (element.GetAttribute("title").Equals("标段名称"))
                     {
                         element.InnerText = _prj.ParaName;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("标段编号") || element.GetAttribute("title").ToString().Equals("招标编号"))
+                    if (element.GetAttribute("title").Equals("标段编号") || element.GetAttribute("title").Equals("招标编号"))
                     {
                         element.InnerText = _prj.ParaNo;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("合同编号"))
+                    if (element.GetAttribute("title").Equals("合同编号"))
                     {
                         element.InnerText = _prj.ProjectNo;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("招标代理机构名称"))
+                    if (element.GetAttribute("title").Equals("招标代理机构名称"))
                     {
                         element.InnerText = _prj.DelegateName;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("招标人名称") || element.GetAttribute("title").ToString().Equals("招标人"))
+                    if (element.GetAttribute("title").Equals("招标人名称") || element.GetAttribute("title").Equals("招标人"))
                     {
                         element.InnerText = _prj.ConstructerName;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("投标人名称") || element.GetAttribute("title").ToString().Equals("投标人"))
+                    if (element.GetAttribute("title").Equals("投标人名称") || element.GetAttribute("title").Equals("投标人"))
                     {
                         element.InnerText = _tenderInfo.TenderCorp;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("投标总价(小写)"))
+                    if (element.GetAttribute("title").Equals("投标总价(小写)"))
                     {
                         element.InnerText = _tenderInfo.TenderPrice;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("投标保证金(小写)"))
+                    if (element.GetAttribute("title").Equals("投标保证金(小写)"))
                     {
                         element.InnerText = _tenderInfo.TendInsurance;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("工期") || element.GetAttribute("title").ToString().Equals("完工期限"))
+                    if (element.GetAttribute("title").Equals("工期") || element.GetAttribute("title").Equals("完工期限"))
                     {
                         element.InnerText = _tenderInfo.CompleteDays;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("工程质量"))
+                    if (element.GetAttribute("title").Equals("工程质量"))
                     {
                         element.InnerText = _tenderInfo.QualityAnnounce;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("投标总价(大写)"))
+                    if (element.GetAttribute("title").Equals("投标总价(大写)"))
                     {
                         element.InnerText = _tenderInfo.TenderPrice;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("投标保证金(大写)"))
+                    if (element.GetAttribute("title").Equals("投标保证金(大写)"))
                     {
                         element.InnerText = _tenderInfo.TendInsurance;
                     }
-                    if (element.GetAttribute("title").ToString().Equals("项目经理名称") || element.GetAttribute("title").ToString().Equals("监理姓名"))
+                    if (element.GetAttribute("title").Equals("项目经理名称") || element.GetAttribute("title").Equals("监理姓名"))
                     {
                         element.InnerText = _tenderInfo.ProjectManager;
                     }
@@ -482,11 +481,11 @@ namespace BiddingApp.ClientForm
                     if (e.GetAttribute("title") != null)
                     {
 
-                        if (e.GetAttribute("title").ToString().Equals("项目名称"))
+                        if (e.GetAttribute("title").Equals("项目名称"))
                         {
                             e.InnerText = prj.ProjectName;
                         }
-                        if (e.GetAttribute("title").ToString().Equals("标段名称"))
+                        if (e.GetAttribute("title").Equals("标段名称"))
                         {
                             e.InnerText = prj.ParaName;
                         }
@@ -546,7 +545,7 @@ namespace BiddingApp.ClientForm
         protected void ConvertHtml2PDF(object filename, object savefilename)
         {
             //浏览器Html源码
-            string html = this.getHTml(filename);
+            string html = this.getHtml(filename);
             // One fixed temporary file under the File folder, so two conversions at the same time
             // would overwrite each other; the File folder must already exist.
             string htmlPath = System.Windows.Forms.Application.StartupPath + "\\File\\temp.html";
@@ -558,7 +557,7 @@ namespace BiddingApp.ClientForm
 
             // If conversion throws, the exception reaches the caller and the temporary file is
             // left on disk.
-            this.ConvertToPDF(htmlPath.ToString(), savefilename.ToString());
+            this.ConvertToPDF(htmlPath, savefilename.ToString());
 
             //将html格式的临时文件删除.
             if (File.Exists(htmlPath))
@@ -592,7 +591,6 @@ namespace BiddingApp.ClientForm
                 Spire.Pdf.PdfDocument doc = new Spire.Pdf.PdfDocument();
                 ex = new Exception("转pdf2");
                 WriteLog(ex); 
-                String url = path; //你的要转为pdf的html页面连接地址
                 // LoadFromHTML runs on its own STA thread, because the HTML loader needs a
                 // single-threaded apartment; Join blocks the calling thread until loading ends,
                 // and a load error is rethrown here.
@@ -601,7 +599,7 @@ namespace BiddingApp.ClientForm
                 {
                     try
                     {
-                        doc.LoadFromHTML(url, false, true, true);
+                        doc.LoadFromHTML(path, false, true, true);
                         ex = new Exception("转pdf3");
                         WriteLog(ex);
                     }
@@ -636,7 +634,7 @@ namespace BiddingApp.ClientForm
         /// </summary>
         /// <param name="filePath">原始文件路径</param>
         /// <param name="savePath">生成pdf文件的路径</param>
-        protected void NewConverExcelToPDF(string filePath, string savePath)
+        protected void NewConvertExcelToPDF(string filePath, string savePath)
         {
             Spire.Xls.Workbook book = new Spire.Xls.Workbook();
             book.LoadFromFile(filePath);
@@ -652,17 +650,17 @@ namespace BiddingApp.ClientForm
         /// </summary>
         /// <param name="filePath"></param>
         /// <param name="savePath"></param>
-        protected void ConverExcelToPDF(string filePath, string savePath)
+        protected void ConvertExcelToPDF(string filePath, string savePath)
         {
             Aspose.Cells.Workbook excel = new Aspose.Cells.Workbook(filePath);
             excel.Save(savePath, Aspose.Cells.SaveFormat.Pdf);
         }
 
-        private string getHTml(object filename)
+        private string getHtml(object filename)
         {
-            System.IO.StreamReader url = File.OpenText((string)filename);
-            string html = url.ReadToEnd();
-            url.Close();
+            System.IO.StreamReader reader = File.OpenText((string)filename);
+            string html = reader.ReadToEnd();
+            reader.Close();
 
             // The table pass must come first: it replaces the first table's fields with
             // underline-free links, and the second pass then handles the fields still left in the
@@ -711,10 +709,8 @@ namespace BiddingApp.ClientForm
             XmlDocument xdoc = new XmlDocument();
             string value = "";
             string strhtml = "";
-            Match m;
-            foreach (Match m_loopVariable in regs.Matches(rehtml, 0))
+            foreach (Match m in regs.Matches(rehtml, 0))
             {
-                m = m_loopVariable;
                 //读取<xxx]中的开始标示.
                 xdoc.LoadXml(m.Value);
                 if (null != xdoc.SelectSingleNode("//input[@value]"))
@@ -747,9 +743,8 @@ namespace BiddingApp.ClientForm
             }
 
             regs = new Regex("<textarea [^~]*?>[^~]*?</textarea>");
-            foreach (Match m_loopVariable in regs.Matches(rehtml, 0))
+            foreach (Match m in regs.Matches(rehtml, 0))
             {
-                m = m_loopVariable;
                 xdoc.LoadXml(m.Value);
                 // A textarea is replaced by its plain text, with line breaks turned into <br/>.
                 html = html.Replace(m.Value, xdoc.InnerText.Replace("\r\n", "<br/>"));
@@ -760,7 +755,6 @@ namespace BiddingApp.ClientForm
 
         public DataTable GetCAInfo()
         {
-            List<string> list = new List<string>();
             System.Data.DataTable dt = new System.Data.DataTable();
             dt.Columns.Add("username", typeof(string));
             dt.Columns.Add("userid", typeof(string));
@@ -786,19 +780,18 @@ namespace BiddingApp.ClientForm
             ex = new Exception("加载3：" + subject);
             WriteLog(ex);
 
-            string str = subject;
             try
             {
                 // The subject DN is split on commas, so a value that itself contains a comma
                 // shifts every later index.
-                string[] parts = str.Split(',');
+                string[] parts = subject.Split(',');
                 // With the marker in the fourth part, the first part is read as '@'-separated:
                 // index 1 is the user ID and index 2 the user name.
                 if (parts[3].IndexOf("CFCA") > 0)
                 {
                     DataRow row = dt.NewRow();
-                    row["username"] = parts[0].Split('@')[2].ToString();
-                    row["userid"] = parts[0].Split('@')[1].ToString();
+                    row["username"] = parts[0].Split('@')[2];
+                    row["userid"] = parts[0].Split('@')[1];
                     dt.Rows.Add(row);
                 }
                 else if (parts[0].IndexOf("C") != -1)
@@ -806,8 +799,8 @@ namespace BiddingApp.ClientForm
                     // Otherwise the name is the value of the first part and the ID the value of
                     // the seventh.
                     DataRow row = dt.NewRow();
-                    row["username"] = parts[0].Split('=')[1].ToString();
-                    row["userid"] = parts[6].Split('=')[1].ToString();
+                    row["username"] = parts[0].Split('=')[1];
+                    row["userid"] = parts[6].Split('=')[1];
                     dt.Rows.Add(row);
                 }
             }
@@ -823,7 +816,6 @@ namespace BiddingApp.ClientForm
 
         public DataTable GetCAInfoNew()
         {
-            Exception ex = new Exception("加载0");
             System.Data.DataTable dt = new System.Data.DataTable();
             dt.Columns.Add("username", typeof(string));
             dt.Columns.Add("userid", typeof(string));
@@ -859,33 +851,31 @@ namespace BiddingApp.ClientForm
             vCert = certificate.SelectCertificateDialog();
             string subject = vCert.Subject;
 
-            ex = new Exception("序列号：" + subject);
+            Exception ex = new Exception("序列号：" + subject);
             WriteLog(ex);
 
-            string str = subject;
-            string[] parts = str.Split(',');
+            string[] parts = subject.Split(',');
             // With the marker in the second part, the fifth part is read as '@'-separated: ID at
             // index 1, name at index 2.
             if (parts[1].IndexOf("CFCA") > 0)
             {
                 DataRow row = dt.NewRow();
-                row["username"] = parts[4].Split('@')[2].ToString();
-                row["userid"] = parts[4].Split('@')[1].ToString();
+                row["username"] = parts[4].Split('@')[2];
+                row["userid"] = parts[4].Split('@')[1];
                 dt.Rows.Add(row);
             }
             else
             {
-                for (int i = 0, loopTo = parts.Length - 1; i <= loopTo; i++)
+                for (int i = 0; i < parts.Length; i++)
                 {
                     // After the split each part keeps its leading space, so IndexOf returns 1
                     // rather than 0 and "> 0" still matches. The first matching part supplies the
                     // ID and the last part the name; with no match the table is empty.
                     if (parts[i].IndexOf("OID.2.5.4.1 =") > 0 || parts[i].IndexOf("OID.2.5.4.1=") > 0)
                     {
-                        var allcount = parts.Count();
                         var sitem = parts[i].Split('=');
                         DataRow row = dt.NewRow();
-                        row["username"] = parts[allcount - 1].Split('=')[1].ToString();
+                        row["username"] = parts[parts.Length - 1].Split('=')[1];
                         row["userid"] = sitem[1];
                         dt.Rows.Add(row);
                         break;
@@ -924,14 +914,13 @@ namespace BiddingApp.ClientForm
             string serial = agent.GetCertificateSerialNumber(cert);
             string subject = agent.GetCertificateSubjectDN(cert);
 
-            string str = subject;
             try
             {
-                string[] parts = str.Split(',');
+                string[] parts = subject.Split(',');
 
                 if (parts[3].IndexOf("CFCA") > 0)
                 {
-                    _CAid = parts[0].Split('@')[1].ToString();
+                    _CAid = parts[0].Split('@')[1];
                 }
                 else if (parts[0].IndexOf("C") != -1)
                 {
@@ -939,7 +928,7 @@ namespace BiddingApp.ClientForm
                     {
                         if (subitem.IndexOf("OID.2.5.4.1=") != -1)
                         {
-                            _CAid = subitem.Split('=')[1].ToString();
+                            _CAid = subitem.Split('=')[1];
                         }
                     }
                 }
@@ -985,15 +974,14 @@ namespace BiddingApp.ClientForm
             string vCAid = "";
             string subject = vCert.Subject;
 
-            string str = subject;
-            string[] parts = str.Split(',');
+            string[] parts = subject.Split(',');
             if (parts[1].IndexOf("CFCA") > 0)
             {
-                vCAid = parts[4].Split('@')[1].ToString();
+                vCAid = parts[4].Split('@')[1];
             }
             else
             {
-                for (int i = 0, loopTo = parts.Length - 1; i <= loopTo; i++)
+                for (int i = 0; i < parts.Length; i++)
                 {
                     // The first matching part wins; with no match an empty string is returned.
                     if (parts[i].IndexOf("OID.2.5.4.1 =") > 0 || parts[i].IndexOf("OID.2.5.4.1=") > 0)

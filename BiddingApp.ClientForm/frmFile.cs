@@ -300,7 +300,7 @@ namespace BiddingApp.ClientForm
                     {
                         return false;
                     }
-                    ConverExcelToPDF(GetPath("File/Doc/" + model.File), pdfPath);
+                    ConvertExcelToPDF(GetPath("File/Doc/" + model.File), pdfPath);
                     Application.DoEvents();
                 }
                 else

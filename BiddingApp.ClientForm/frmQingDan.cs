@@ -59,11 +59,11 @@ namespace BiddingApp.ClientForm
                             // caller.
                             try
                             {
-                                NewConverExcelToPDF(filePath, pdfFilePath);
+                                NewConvertExcelToPDF(filePath, pdfFilePath);
                             }
                             catch
                             {
-                                ConverExcelToPDF(filePath, pdfFilePath);
+                                ConvertExcelToPDF(filePath, pdfFilePath);
                             }
                         }
                         else

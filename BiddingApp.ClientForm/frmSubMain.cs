@@ -28,13 +28,13 @@ namespace BiddingApp.ClientForm
             SysMenu tag = this.Tag as SysMenu;
             this.tvMenu.Nodes.Add(tag.Name);
             TreeNode node = null;
-            foreach (SysMenu menu2 in tag.Children)
+            foreach (SysMenu child in tag.Children)
             {
-                if (menu2.IsSelect)
+                if (child.IsSelect)
                 {
                     node = new TreeNode();
-                    node.Text = menu2.Name;
-                    node.Tag = menu2;
+                    node.Text = child.Name;
+                    node.Tag = child;
                     this.tvMenu.Nodes[0].Nodes.Add(node);
                 }
             }

@@ -36,7 +36,7 @@ namespace BiddingApp.ClientForm
                 else if (this.FileName.ToLower().EndsWith("xls") || this.FileName.ToLower().EndsWith("xlsx"))
                 {
                     string temp = Path.GetTempFileName();
-                    ConverExcelToPDF(file, temp);
+                    ConvertExcelToPDF(file, temp);
                     this.txtContent.Text = PdfText(temp);
                     File.Delete(temp);
                 }
