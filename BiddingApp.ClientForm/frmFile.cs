@@ -219,18 +219,18 @@ namespace BiddingApp.ClientForm
                         File.Copy(jishuModel, jishuDoc, true);
                         Aspose.Words.Document doc = new Aspose.Words.Document(jishuDoc);
 
-                        foreach (string str in dic.Keys)
+                        foreach (string placeholder in dic.Keys)
                         {
-                            string value = dic[str];
+                            string value = dic[placeholder];
                             // An empty value becomes a single space before Range.Replace, so every
                             // placeholder is overwritten by some text.
                             if (string.IsNullOrEmpty(value))
                                 value = " ";
-                            doc.Range.Replace(str, value, false, false);
+                            doc.Range.Replace(placeholder, value, false, false);
                         }
                         jishuFile = GetPath("File\\Pdf\\jishulist.pdf");
                         doc.Save(jishuFile, SaveFormat.Pdf);
-                        lstFile.Add(GetPath("File\\Pdf\\jishulist.pdf"));
+                        lstFile.Add(jishuFile);
                         try
                         {
                             File.SetAttributes(jishuDoc, FileAttributes.Normal);
@@ -267,7 +267,7 @@ namespace BiddingApp.ClientForm
             // converts every section again, including ones GetPdfFile found already present.
             for (int i = 0; i < lstFile.Count; i++)
             {
-                string path = lstFile[i].ToString();
+                string path = lstFile[i];
                 if (File.Exists(path))
                 {
                     File.Delete(path);
@@ -567,7 +567,7 @@ namespace BiddingApp.ClientForm
                     frmView form = new frmView();
                     form.FileName = dvList.Rows[e.RowIndex].Cells["file"].Value.ToString();
                     form.PdfFileName = dvList.Rows[e.RowIndex].Cells["pdf"].Value.ToString();
-                    DialogResult result = form.ShowDialog();
+                    form.ShowDialog();
                 }
             }
             else if (e.ColumnIndex == 5)
@@ -577,11 +577,11 @@ namespace BiddingApp.ClientForm
                 {
                     try
                     {
-                        string file1 = docOpenFile.FileName;
+                        string sourcePath = docOpenFile.FileName;
                         // The chosen file overwrites the section's source in File/Doc under the
                         // section's own file name, whatever the picked file was called.
-                        string file2 = GetPath("File\\Doc\\" + dvList.Rows[e.RowIndex].Cells["file"].Value.ToString());
-                        File.Copy(file1, file2, true);
+                        string targetPath = GetPath("File\\Doc\\" + dvList.Rows[e.RowIndex].Cells["file"].Value.ToString());
+                        File.Copy(sourcePath, targetPath, true);
                         SuccessForm("导入成功！");
                     }
                     catch (Exception ioe)

@@ -33,15 +33,15 @@ namespace BiddingApp.ClientForm
         {
             IList<Entity.Data> qdmbList = xmlBLL.GetQingDanMoBan(path, "field", "清单ZB");//清单上传文件列表//121103
             List<string> pids = new List<string>();
-            foreach (Entity.Data tt in qdmbList)
+            foreach (Entity.Data entry in qdmbList)
             {
                 // Entries recorded as "zb.JSSLZ" come from a .ZQBWJ archive whose zb.pdf was
                 // already placed in File\Pdf at upload, so they need no conversion.
-                if (!tt.flie.EndsWith(".JSSLZ"))
+                if (!entry.flie.EndsWith(".JSSLZ"))
                 {
-                    if (!tt.flie.EndsWith(".JSSLZ"))//以完整形式上传//121029
+                    if (!entry.flie.EndsWith(".JSSLZ"))//以完整形式上传//121029
                     {
-                        string filePath = GetPath("File\\\\") + tt.flie;
+                        string filePath = GetPath("File\\\\") + entry.flie;
                         string pdfFilePath = string.Empty;
                         string newFilename = filePath.Substring(filePath.LastIndexOf("\\") + 1);
                         string newFilename2 = newFilename.Substring(0, newFilename.LastIndexOf("."));
@@ -115,16 +115,14 @@ namespace BiddingApp.ClientForm
                 {
                     this.txtQingDan.Text = openFileDialog1.FileName;
                     string extension;
-                    string imagePath;
+                    string billPath;
                     string name = this.txtQingDan.Text;
                     name = name.Substring(name.LastIndexOf("\\") + 1);
                     // The extension keeps its leading dot, e.g. "D:\a\b.xlsx" gives name "b.xlsx"
                     // and extension ".xlsx". The later ".ZQBWJ" test ignores case, like the filter.
                     extension = name.Substring(name.LastIndexOf("."), name.Length - name.LastIndexOf("."));
-                    imagePath = getFilePath("File\\") + "清单ZB" + extension;
-                    string flieName = "清单ZB" + extension;
-                    DirectoryInfo TheFolder = new DirectoryInfo(getFilePath("\\File\\"));
-                    Data updDate;
+                    billPath = getFilePath("File\\") + "清单ZB" + extension;
+                    Data record;
                     // A record whose file no longer exists takes the new-record branch below.
                     if (attach != null && File.Exists(getFilePath("\\File\\" + attach.flie)))
                     {
@@ -133,8 +131,8 @@ namespace BiddingApp.ClientForm
                             // The old file is deleted first because its extension may differ from
                             // the new one (.xls vs .xlsx), and the copy would then not replace it.
                             File.Delete(getFilePath("\\File\\" + attach.flie));
-                            File.Copy(openFileDialog1.FileName, imagePath, true);
-                            updDate = new Data();
+                            File.Copy(openFileDialog1.FileName, billPath, true);
+                            record = new Data();
                             if (extension.ToUpper() == ".ZQBWJ")//以完整形式上传//121029
                             {
                                 if (!Directory.Exists(GetPath("File/Pdf")))//如果路径不存在
@@ -145,61 +143,61 @@ namespace BiddingApp.ClientForm
                                 // File\Pdf and the extracted copy is deleted; the archive is kept
                                 // as zb.JSSLZ, the name the record gives, so Load finds it and
                                 // GeneratePdf skips it.
-                                FileUtil.unZipFile(imagePath, GetPath("File"));
+                                FileUtil.unZipFile(billPath, GetPath("File"));
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
-                                File.Move(imagePath, GetPath("File\\zb.JSSLZ"));
+                                File.Move(billPath, GetPath("File\\zb.JSSLZ"));
                                 File.Delete(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf");
-                                updDate.flie = "zb.JSSLZ";//121103
+                                record.flie = "zb.JSSLZ";//121103
                             }
                             else
                             {
-                                updDate.flie = "清单ZB" + extension;
+                                record.flie = "清单ZB" + extension;
                             }
                             // Reusing the existing ID makes the update replace that record instead
                             // of adding a second one.
-                            updDate.ID = attach.ID;
-                            updDate.Name = "清单ZB";
-                            updDate.message = "非必需";
-                            xmlBLL.updateZtbAttachment(updDate);
+                            record.ID = attach.ID;
+                            record.Name = "清单ZB";
+                            record.message = "非必需";
+                            xmlBLL.updateZtbAttachment(record);
                             SuccessForm("上传成功！");
                         }
                     }
                     else
                     {
-                        File.Copy(openFileDialog1.FileName, imagePath, true);
-                        if (File.Exists(imagePath))
+                        File.Copy(openFileDialog1.FileName, billPath, true);
+                        if (File.Exists(billPath))
                         {
-                            updDate = new Data();
+                            record = new Data();
                             if (extension.ToUpper() == ".ZQBWJ")//以完整形式上传//121029
                             {
                                 if (!Directory.Exists(GetPath("File/Pdf")))//如果路径不存在
                                 {
                                     Directory.CreateDirectory(GetPath("File/Pdf"));//创建路径
                                 }
-                                FileUtil.unZipFile(imagePath, GetPath("File"));
+                                FileUtil.unZipFile(billPath, GetPath("File"));
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
-                                File.Move(imagePath, GetPath("File\\zb.JSSLZ"));
+                                File.Move(billPath, GetPath("File\\zb.JSSLZ"));
                                 File.Delete(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf");
-                                updDate.flie = "zb.JSSLZ";//121103
+                                record.flie = "zb.JSSLZ";//121103
                             }
                             else
                             {
-                                updDate.flie = "清单ZB" + extension;
+                                record.flie = "清单ZB" + extension;
                             }
                             // A new record gets a fresh GUID as its Value.
-                            updDate.Value = Guid.NewGuid().ToString();//创建Guid接收上传文件ID
-                            updDate.Name = "清单ZB";
-                            updDate.message = "非必需";
-                            xmlBLL.SaveZtbAttachment(path, updDate);
+                            record.Value = Guid.NewGuid().ToString();//创建Guid接收上传文件ID
+                            record.Name = "清单ZB";
+                            record.message = "非必需";
+                            xmlBLL.SaveZtbAttachment(path, record);
                             label2.Visible = true;
                             SuccessForm("上传成功！");
                         }
                     }
                 }
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                MessageBox.Show(msg.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
         private void creator_eError()

@@ -71,7 +71,7 @@ namespace BiddingApp.ClientForm
         private void btnOk_Click(object sender, EventArgs e)
         {
             string value = "" ;
-            List<Project> prj = new List<Project>();
+            List<Project> selected = new List<Project>();
             for (int i = 0; i < dataGridview.Rows.Count; i++)
             {
                 // EditedFormattedValue also sees a box ticked in a cell that is still being
@@ -79,31 +79,31 @@ namespace BiddingApp.ClientForm
                 value = dataGridview.Rows[i].Cells[0].EditedFormattedValue.ToString();
                 if (value == "True")
                 {
-                    Project prjtemp = new Project();
-                    prjtemp.projectcode = dataGridview.Rows[i].Cells["projectcode"].Value == null ? "" : dataGridview.Rows[i].Cells["projectcode"].Value.ToString();
-                    prjtemp.projectname = dataGridview.Rows[i].Cells["projectname"].Value == null ? "" : dataGridview.Rows[i].Cells["projectname"].Value.ToString();
-                    prjtemp.paragraphcode = dataGridview.Rows[i].Cells["paragraphcode"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphcode"].Value.ToString();
-                    prjtemp.paragraphname = dataGridview.Rows[i].Cells["paragraphname"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphname"].Value.ToString();
-                    prjtemp.jieshedanwei = dataGridview.Rows[i].Cells["jieshedanwei"].Value == null ? "" : dataGridview.Rows[i].Cells["jieshedanwei"].Value.ToString();
-                    prjtemp.zbdlbidderinfoname = dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value == null ? "" : dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value.ToString();
+                    Project project = new Project();
+                    project.projectcode = dataGridview.Rows[i].Cells["projectcode"].Value == null ? "" : dataGridview.Rows[i].Cells["projectcode"].Value.ToString();
+                    project.projectname = dataGridview.Rows[i].Cells["projectname"].Value == null ? "" : dataGridview.Rows[i].Cells["projectname"].Value.ToString();
+                    project.paragraphcode = dataGridview.Rows[i].Cells["paragraphcode"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphcode"].Value.ToString();
+                    project.paragraphname = dataGridview.Rows[i].Cells["paragraphname"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphname"].Value.ToString();
+                    project.jieshedanwei = dataGridview.Rows[i].Cells["jieshedanwei"].Value == null ? "" : dataGridview.Rows[i].Cells["jieshedanwei"].Value.ToString();
+                    project.zbdlbidderinfoname = dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value == null ? "" : dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value.ToString();
                     
-                    prj.Add(prjtemp);
+                    selected.Add(project);
                 }
             }
 
             // Exactly one ticked row is required. None or several shows the alert and keeps the
             // dialog open.
-            if (prj.Count == 1)
+            if (selected.Count == 1)
             {
                 // The dialog must be shown with a frmCreate as Owner, or this cast throws. The
                 // selection is written straight into the owner's text boxes.
                 frmCreate frmCre = (frmCreate)this.Owner;
-                frmCre.txtPrjName.Text = prj[0].projectname.ToString();  
-                frmCre.txtPrjNo.Text = prj[0].projectcode.ToString(); 
-                frmCre.txtParaName.Text = prj[0].paragraphname.ToString();
-                frmCre.txtParaNo.Text = prj[0].paragraphcode.ToString();
-                frmCre.txtConstructCorp.Text = prj[0].jieshedanwei.ToString();
-                frmCre.txtDelegate.Text = prj[0].zbdlbidderinfoname.ToString();
+                frmCre.txtPrjName.Text = selected[0].projectname;  
+                frmCre.txtPrjNo.Text = selected[0].projectcode; 
+                frmCre.txtParaName.Text = selected[0].paragraphname;
+                frmCre.txtParaNo.Text = selected[0].paragraphcode;
+                frmCre.txtConstructCorp.Text = selected[0].jieshedanwei;
+                frmCre.txtDelegate.Text = selected[0].zbdlbidderinfoname;
                 this.Close();
             }
             else

@@ -66,7 +66,7 @@ namespace BiddingApp.ClientForm
         private void btnOk_Click(object sender, EventArgs e)
         {
             string value = "";
-            List<Project> prj = new List<Project>();
+            List<Project> selected = new List<Project>();
             for (int i = 0; i < dataGridview.Rows.Count; i++)
             {
                 // EditedFormattedValue also sees a box still being edited. A ticked box gives
@@ -74,43 +74,43 @@ namespace BiddingApp.ClientForm
                 value = dataGridview.Rows[i].Cells[0].EditedFormattedValue.ToString();
                 if (value == "True")
                 {
-                    Project prjtemp = new Project();
-                    prjtemp.projectcode = dataGridview.Rows[i].Cells["projectcode"].Value == null ? "" : dataGridview.Rows[i].Cells["projectcode"].Value.ToString();//项目编号
-                    prjtemp.projectname = dataGridview.Rows[i].Cells["projectname"].Value == null ? "" : dataGridview.Rows[i].Cells["projectname"].Value.ToString();//项目名称
-                    prjtemp.paragraphcode = dataGridview.Rows[i].Cells["paragraphcode"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphcode"].Value.ToString();//标段编号
-                    prjtemp.paragraphname = dataGridview.Rows[i].Cells["paragraphname"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphname"].Value.ToString();//标段名称
-                    prjtemp.jieshedanwei = dataGridview.Rows[i].Cells["jieshedanwei"].Value == null ? "" : dataGridview.Rows[i].Cells["jieshedanwei"].Value.ToString();//建设单位
-                    prjtemp.zbdlbidderinfoname = dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value == null ? "" : dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value.ToString();//招标代理
+                    Project project = new Project();
+                    project.projectcode = dataGridview.Rows[i].Cells["projectcode"].Value == null ? "" : dataGridview.Rows[i].Cells["projectcode"].Value.ToString();//项目编号
+                    project.projectname = dataGridview.Rows[i].Cells["projectname"].Value == null ? "" : dataGridview.Rows[i].Cells["projectname"].Value.ToString();//项目名称
+                    project.paragraphcode = dataGridview.Rows[i].Cells["paragraphcode"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphcode"].Value.ToString();//标段编号
+                    project.paragraphname = dataGridview.Rows[i].Cells["paragraphname"].Value == null ? "" : dataGridview.Rows[i].Cells["paragraphname"].Value.ToString();//标段名称
+                    project.jieshedanwei = dataGridview.Rows[i].Cells["jieshedanwei"].Value == null ? "" : dataGridview.Rows[i].Cells["jieshedanwei"].Value.ToString();//建设单位
+                    project.zbdlbidderinfoname = dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value == null ? "" : dataGridview.Rows[i].Cells["zbdlbidderinfoname"].Value.ToString();//招标代理
                     
-                    prj.Add(prjtemp);
+                    selected.Add(project);
                 }
             }
 
             // Instead of filling an owner form, the single chosen section is written into three
             // XML files under File/Xml.
-            if (prj.Count == 1)
+            if (selected.Count == 1)
             {
                 // Keys are the labels SavePrjData stores. Dictionary.Add throws on a repeated key,
                 // so each label appears once.
                 Dictionary<string, string> item = new Dictionary<string, string>();
-                item.Add("项目编码", prj[0].projectcode.ToString());
-                item.Add("项目名称", prj[0].projectname.ToString());
-                item.Add("标段编号", prj[0].paragraphcode.ToString());
-                item.Add("标段名称", prj[0].paragraphname.ToString());
-                item.Add("建设单位", prj[0].jieshedanwei.ToString());
-                item.Add("招标代理", prj[0].zbdlbidderinfoname.ToString());
+                item.Add("项目编码", selected[0].projectcode);
+                item.Add("项目名称", selected[0].projectname);
+                item.Add("标段编号", selected[0].paragraphcode);
+                item.Add("标段名称", selected[0].paragraphname);
+                item.Add("建设单位", selected[0].jieshedanwei);
+                item.Add("招标代理", selected[0].zbdlbidderinfoname);
                 _xmlBll.SavePrjData(GetPath("File/Xml/ProMenu.xml"), item);
 
                 // The second set uses tender-document labels: the builder becomes 招标人, the agency
                 // 招标代理机构, and the section code also serves as 招标编号.
                 item = new Dictionary<string, string>();
-                item.Add("项目名称", prj[0].projectname.ToString());
-                item.Add("标段名称", prj[0].paragraphname.ToString());
-                item.Add("招标人", prj[0].jieshedanwei.ToString());
-                item.Add("招标代理机构", prj[0].zbdlbidderinfoname.ToString());
-                item.Add("招标编号", prj[0].paragraphcode.ToString());
+                item.Add("项目名称", selected[0].projectname);
+                item.Add("标段名称", selected[0].paragraphname);
+                item.Add("招标人", selected[0].jieshedanwei);
+                item.Add("招标代理机构", selected[0].zbdlbidderinfoname);
+                item.Add("招标编号", selected[0].paragraphcode);
                 // Code and name are joined, e.g. code "B2" and name "Main" give "B2(Main)".
-                item.Add("标段号及名称", prj[0].paragraphcode.ToString() + "(" + prj[0].paragraphname.ToString() + ")");//121124
+                item.Add("标段号及名称", selected[0].paragraphcode + "(" + selected[0].paragraphname + ")");//121124
                 // The same dictionary feeds both files. If the first write throws, the second file
                 // is not updated and the dialog stays open.
                 _xmlBll.UpdateTenderInfo(GetPath("File/Xml/TenderInfo.xml"), item);

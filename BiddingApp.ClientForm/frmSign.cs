@@ -28,7 +28,6 @@ namespace BiddingApp.ClientForm
         private Button btnGen;
         private Button btnMannual;
         private IContainer components = null;
-        private IList<string> fileList = new List<string>();
         public string pwd = ConfigurationManager.AppSettings["SealPassword"];
         private Panel panel1;
         private Panel panel2;
@@ -46,11 +45,9 @@ namespace BiddingApp.ClientForm
         /// a node even if none of its children qualify; a child appears only when it is selected
         /// and names a PDF.
         /// </summary>
-        private void AddFormateNode(TreeNode parentNode)
+        private void AddFormatNode(TreeNode parentNode)
         {
             IList<SysMenu> list = SysMenuBLL.GetTenderMenus(this.GetPath(@"File/TenderMenu.xml"));
-            string str = string.Empty;
-            IList<string> list2 = new List<string>();
             foreach (SysMenu menu in list)
             {
                 if (((menu.PdfFile != null) && (menu.PdfFile.Length > 0)) && menu.IsSelect)
@@ -87,21 +84,21 @@ namespace BiddingApp.ClientForm
         /// </summary>
         private void btnBatch_Click(object sender, EventArgs e)
         {
-            string str = "";
+            string pdfPath = "";
             IList<SysMenu> list = SysMenuBLL.GetMenus(Path.Combine(base.SysPath, @"File\Menu.xml"));
             try
             {
                 foreach (SysMenu menu in list)
                 {
-                    str = this.GetPath("File/Pdf/" + menu.PdfFile);
-                    if (File.Exists(str))
+                    pdfPath = this.GetPath("File/Pdf/" + menu.PdfFile);
+                    if (File.Exists(pdfPath))
                     {
-                        this.axActiveX1.XSOpenFile(str, "");
+                        this.axActiveX1.XSOpenFile(pdfPath, "");
                         // The search text is passed as written, including the spaces between
                         // characters. The signing password comes from the pwd field (appSettings
                         // SealPassword).
                         this.axActiveX1.XSFindTxtAddSignature2("招 标 人：", 0, this.pwd, 1, 0);
-                        this.axActiveX1.XSOpenFile(str, "");
+                        this.axActiveX1.XSOpenFile(pdfPath, "");
                         this.axActiveX1.CloseFile();
                     }
                 }
@@ -385,27 +382,27 @@ namespace BiddingApp.ClientForm
             }
             XmlDocument document2 = new XmlDocument();
             document2.Load(this.getFilePath(@"File\Xml\printBids.xml"));
-            XmlNode newChild = document2.SelectSingleNode("//files");
+            XmlNode filesNode = document2.SelectSingleNode("//files");
             XmlDocument document3 = new XmlDocument();
             document3.Load(this.getFilePath(@"File\\Menu.xml"));
             XmlNodeList list = document3.SelectNodes("//menu");
-            int num = 0;
+            int fileId = 0;
             string xmlFile = this.GetPath("File/Xml/ProMenu.xml");
-            string str2 = this.xmlBLL.GetXmlValue(xmlFile, "建设单位");
+            string constructionUnit = this.xmlBLL.GetXmlValue(xmlFile, "建设单位");
             XmlElement element = null;
-            foreach (XmlNode node6 in list)
+            foreach (XmlNode menuNode in list)
             {
                 // Every menu element needs pdf and name attributes. haveChildren is read only when
                 // pdf is empty.
-                if (!string.IsNullOrEmpty(node6.Attributes["pdf"].Value))
+                if (!string.IsNullOrEmpty(menuNode.Attributes["pdf"].Value))
                 {
-                    if ((str2 == "江苏省交通工程建设局") && (node6.Attributes["pdf"].Value == "pbTrialMethod.pdf"))
+                    if ((constructionUnit == "江苏省交通工程建设局") && (menuNode.Attributes["pdf"].Value == "pbTrialMethod.pdf"))
                     {
                         continue;
                     }
-                    if (!File.Exists(this.getFilePath(@"File\Pdf\") + node6.Attributes["pdf"].Value))
+                    if (!File.Exists(this.getFilePath(@"File\Pdf\") + menuNode.Attributes["pdf"].Value))
                     {
-                        if (base.ConfirmForm(node6.Attributes["name"].Value + "文件不存在，是否继续生成！"))
+                        if (base.ConfirmForm(menuNode.Attributes["name"].Value + "文件不存在，是否继续生成！"))
                         {
                             continue;
                         }
@@ -414,26 +411,24 @@ namespace BiddingApp.ClientForm
                     element = document2.CreateElement("file");
                     // The id counts only entries actually written. For example, with three menus
                     // where the second is skipped, the ids are 0 and 1.
-                    element.SetAttribute("id", num.ToString());
-                    element.SetAttribute("bname", node6.Attributes["name"].Value);
-                    element.InnerText = this.getFilePath(@"File\Pdf\") + node6.Attributes["pdf"].Value;
-                    newChild.AppendChild(element);
-                    num++;
+                    element.SetAttribute("id", fileId.ToString());
+                    element.SetAttribute("bname", menuNode.Attributes["name"].Value);
+                    element.InnerText = this.getFilePath(@"File\Pdf\") + menuNode.Attributes["pdf"].Value;
+                    filesNode.AppendChild(element);
+                    fileId++;
                 }
-                else if (node6.Attributes["haveChildren"].Value == "true")
+                else if (menuNode.Attributes["haveChildren"].Value == "true")
                 {
-                    XmlNodeList list3 = node6.ChildNodes;
-                    foreach (XmlNode node8 in list3)
+                    foreach (XmlNode childNode in menuNode.ChildNodes)
                     {
-                        if (File.Exists(this.getFilePath(@"File\Pdf\") + node8.Attributes["pdf"].Value))
+                        if (File.Exists(this.getFilePath(@"File\Pdf\") + childNode.Attributes["pdf"].Value))
                         {
                             XmlElement element2 = document2.CreateElement("file");
-                            string str3 = node8.Attributes["name"].Value;
-                            element2.SetAttribute("id", num.ToString());
-                            element2.SetAttribute("bname", str3);
-                            element2.InnerText = this.getFilePath(@"File\Pdf\") + node8.Attributes["pdf"].Value;
-                            newChild.AppendChild(element2);
-                            num++;
+                            element2.SetAttribute("id", fileId.ToString());
+                            element2.SetAttribute("bname", childNode.Attributes["name"].Value);
+                            element2.InnerText = this.getFilePath(@"File\Pdf\") + childNode.Attributes["pdf"].Value;
+                            filesNode.AppendChild(element2);
+                            fileId++;
                         }
                     }
                 }
@@ -458,9 +453,8 @@ namespace BiddingApp.ClientForm
         private void frmSign_Load(object sender, EventArgs e)
         {
             string xmlFile = this.GetPath("File/Xml/ProMenu.xml");
-            string str2 = this.xmlBLL.GetXmlValue(xmlFile, "建设单位");
+            string constructionUnit = this.xmlBLL.GetXmlValue(xmlFile, "建设单位");
 
-            string str3 = this.GetPath("File/Pdf");
             this.tvMenu.Nodes.Add("招标文件");
             TreeNode node = null;
             TreeNode node2 = null;
@@ -469,7 +463,7 @@ namespace BiddingApp.ClientForm
             {
                 string path, path2;
                 List<string> files;
-                string outFilePath;
+                string bidMethodKnowPath;
                 if (string.IsNullOrEmpty(menu.NO))
                     continue;
 
@@ -479,7 +473,7 @@ namespace BiddingApp.ClientForm
                 }
                 else if (menu.NO == "第三章评标办法" || menu.NO == "评标办法")
                 {
-                    if (str2 == "江苏省交通工程建设局")
+                    if (constructionUnit == "江苏省交通工程建设局")
                     {
                         path = Path.Combine(base.SysPath, @"File\Pdf\" + menu.noPdf);
                         path2 = Path.Combine(base.SysPath, @"File\Pdf\BidMethodKnow.pdf");
@@ -492,8 +486,8 @@ namespace BiddingApp.ClientForm
                         files = new List<string>();
                         path2 = Path.Combine(base.SysPath, @"File\Pdf\pbTrialMethod.pdf");
                         files.Add(path2);
-                        outFilePath = Path.Combine(base.SysPath, @"File\Pdf\BidMethodKnow.pdf");
-                        files.Add(outFilePath);
+                        bidMethodKnowPath = Path.Combine(base.SysPath, @"File\Pdf\BidMethodKnow.pdf");
+                        files.Add(bidMethodKnowPath);
                         path = Path.Combine(base.SysPath, @"File\Pdf\" + menu.noPdf);
                         // The old output is removed first, so the merge never starts from an
                         // existing file.
