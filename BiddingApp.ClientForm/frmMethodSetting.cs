@@ -279,20 +279,20 @@ namespace BiddingApp.ClientForm
         {
             string xmlpath = GetPath("File/Xml/ProMenu.xml");
             
-            string zhongBiao=  xmlBLL.GetXmlValue(xmlpath, "建设单位");
+            string constructionUnit=  xmlBLL.GetXmlValue(xmlpath, "建设单位");
 
            
             // For this construction unit the note label is shown and the preview button is hidden.
             // GeneratePdf makes the same comparison, so both must use the same exact string.
-            if (zhongBiao == "江苏省交通工程建设局")
+            if (constructionUnit == "江苏省交通工程建设局")
             {
               
                 label102.Visible = true;
                 btnSee.Visible = false;
             }
             MethodSetting setting = xmlBLL.GetMethodSetting(path);
-            Money txtMoney = xmlBLL.getMethodByPath(GetPath("File/Xml/MethodSetting.xml"), "权重");
-            string dscp = xmlBLL.getMethodValue(GetPath("File/Xml/MethodSetting.xml"), "评分汇总规则");
+            Money money = xmlBLL.getMethodByPath(GetPath("File/Xml/MethodSetting.xml"), "权重");
+            string summaryRule = xmlBLL.getMethodValue(GetPath("File/Xml/MethodSetting.xml"), "评分汇总规则");
             // Method codes: "3" and "2" select the two comprehensive options, "4" selects
             // technical, and "1" selects radioButton3. Any other value leaves every radio
             // unchecked.
@@ -390,27 +390,27 @@ namespace BiddingApp.ClientForm
             if (setting.tenderprice == "1")
             {
                 rdbPrice1.Checked = true;
-                this.txtDaiLiMoney.Text = txtMoney.dailimoney;
-                this.txtGongZhenMoney.Text = txtMoney.gongzhenmoney;
-                this.txtZanLieMoney.Text = txtMoney.zanliemoney;
-                this.txtQiTaMoney.Text = txtMoney.qitamoney;
+                this.txtDaiLiMoney.Text = money.dailimoney;
+                this.txtGongZhenMoney.Text = money.gongzhenmoney;
+                this.txtZanLieMoney.Text = money.zanliemoney;
+                this.txtQiTaMoney.Text = money.qitamoney;
             }
             else if (setting.tenderprice == "2")
             {
                 rdbPrice2.Checked = true;
-                this.txtDaiLiMoney3.Text = txtMoney.dailimoney;
-                this.txtGongZhenMoney3.Text = txtMoney.gongzhenmoney;
-                this.txtZanLieMoney3.Text = txtMoney.zanliemoney;
-                this.txtQiTaMoney3.Text = txtMoney.qitamoney;
+                this.txtDaiLiMoney3.Text = money.dailimoney;
+                this.txtGongZhenMoney3.Text = money.gongzhenmoney;
+                this.txtZanLieMoney3.Text = money.zanliemoney;
+                this.txtQiTaMoney3.Text = money.qitamoney;
             }
             // txtPerNum is filled from Xdown3 no matter which price method is selected.
             this.txtPerNum.Text = setting.Xdown3;
 
             // An empty summary rule leaves the designer's default text in rtbPBSZ, rather than
             // blanking it.
-            if (!string.IsNullOrEmpty(dscp))
+            if (!string.IsNullOrEmpty(summaryRule))
             {
-                this.rtbPBSZ.Text = dscp;
+                this.rtbPBSZ.Text = summaryRule;
 
             }
             // IsUse picks which of the four benchmark-price layouts is visible, and it sets
@@ -452,19 +452,19 @@ namespace BiddingApp.ClientForm
                     switch (i)
                     {
                         case 0:
-                            txtChouQuXiShu1.Text = strArray[i].ToString();
+                            txtChouQuXiShu1.Text = strArray[i];
                             break;
                         case 1:
-                            txtChouQuXiShu2.Text = strArray[i].ToString();
+                            txtChouQuXiShu2.Text = strArray[i];
                             break;
                         case 2:
-                            txtChouQuXiShu3.Text = strArray[i].ToString();
+                            txtChouQuXiShu3.Text = strArray[i];
                             break;
                         case 3:
-                            txtChouQuXiShu4.Text = strArray[i].ToString();
+                            txtChouQuXiShu4.Text = strArray[i];
                             break;
                         case 4:
-                            txtChouQuXiShu5.Text = strArray[i].ToString();
+                            txtChouQuXiShu5.Text = strArray[i];
                             break;
                     }
                 }
@@ -547,12 +547,12 @@ namespace BiddingApp.ClientForm
 
                 string xmlpath = GetPath("File/Xml/ProMenu.xml");
 
-                string zhongBiao = xmlBLL.GetXmlValue(xmlpath, "建设单位");
+                string constructionUnit = xmlBLL.GetXmlValue(xmlpath, "建设单位");
 
 
                 // PDF generation is skipped entirely for this construction unit. DataBind hides
                 // btnSee for the same value, so the page has no preview or PDF in that case.
-                if (zhongBiao != "江苏省交通工程建设局")
+                if (constructionUnit != "江苏省交通工程建设局")
                 {
                     // The trial HTML must be written before the conversion below, because it can
                     // be the HTML source that gets converted.
@@ -562,9 +562,8 @@ namespace BiddingApp.ClientForm
                     // converted.
                     if (sysMenu.File.Length > 0)
                     {
-                        string path = GetPath( "File/Html/" + sysMenu.File);
-                        string pdfPath = string.Empty;
-                        pdfPath = GetPath("File/Pdf/" + sysMenu.PdfFile);
+                        string htmlPath = GetPath( "File/Html/" + sysMenu.File);
+                        string pdfPath = GetPath("File/Pdf/" + sysMenu.PdfFile);
                         // This checks a path relative to the current working directory, while
                         // pdfPath is resolved through GetPath. If the two roots differ, the target
                         // folder may not be the one created here.
@@ -572,7 +571,7 @@ namespace BiddingApp.ClientForm
                         {
                             System.IO.Directory.CreateDirectory("File/Pdf");
                         }
-                        ConvertHtml2PDF(path, pdfPath);
+                        ConvertHtml2PDF(htmlPath, pdfPath);
                     }
                 }
                 }
@@ -592,7 +591,7 @@ namespace BiddingApp.ClientForm
         public override IList<CheckEntity> ValidateFile(SysMenu menu)
         {
             #region 评审项需求
-            IList<CheckEntity> reEntity = new List<CheckEntity>();
+            IList<CheckEntity> result = new List<CheckEntity>();
             MethodSetting setting = xmlBLL.GetMethodSetting(path);
             // Method "1" with double envelope ("2") and a pass rule of count, score or combined
             // ("1", "3", "4") skips the 100-point check entirely and returns an empty list, so no
@@ -601,83 +600,75 @@ namespace BiddingApp.ClientForm
             {
                 if (setting.islimit == "1" || setting.islimit == "3" || setting.islimit == "4")//判断同时是双轨的情况下，的通过个数，要么是通过个数，通过分数，组合通过,不能是合格制
                 {
-                    return reEntity;
+                    return result;
                 }
             }
             // This reads the DetailParamSetting.xml under SysPath, not detailPath, which is built
             // from Application.StartupPath. The two locations can differ.
-            string qxfile = Path.Combine(SysPath, @"File\Xml\DetailParamSetting.xml");
-            List<ParamInfo> list = new List<ParamInfo>();
-            List<ParamInfo> list1 = new List<ParamInfo>();
-            List<ParamInfo> list2 = new List<ParamInfo>();
-            List<ParamInfo> list3 = new List<ParamInfo>();
-            List<ParamInfo> list4 = new List<ParamInfo>();
-            List<ParamInfo> list5 = new List<ParamInfo>();
-            List<ParamInfo> list6 = new List<ParamInfo>();
-            decimal count1 = 0;
-            decimal count2 = 0;
-            decimal count3 = 0;
-            decimal count4 = 0;
-            decimal count5 = 0;
-            decimal count6 = 0;
-            decimal count7 = 0;
-            decimal count8 = 0;
-            decimal count10 = 0;
-            decimal sumcount = 0;
-            IList<ParamInfo> list22 = xmlBLL.GetDetailParamSetting(qxfile, "pricescore");
-            foreach (ParamInfo item in list22)
+            string detailxmlpath = Path.Combine(SysPath, @"File\Xml\DetailParamSetting.xml");
+            decimal pricesum = 0;
+            decimal xypsscoresum = 0;
+            decimal tecnscoresum = 0;
+            decimal shangwuscoresum = 0;
+            decimal shangwuscoresumSB = 0;
+            decimal xypsscoreCWsum = 0;
+            decimal xypsscoreYJsum = 0;
+            decimal xypsscoreLYsum = 0;
+            decimal tecnscoreadditionalsum = 0;
+            IList<ParamInfo> priceItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "pricescore");
+            foreach (ParamInfo item in priceItems)
             {
                 // Convert.ToDecimal throws on a non-numeric max and returns 0 for a null one. A
                 // throw here escapes ValidateFile, because this method has no try/catch.
-                count1 = count1 + Convert.ToDecimal(item.max);
+                pricesum = pricesum + Convert.ToDecimal(item.max);
             }
-            IList<ParamInfo> list23 = xmlBLL.GetDetailParamSetting(qxfile, "xypsscore");
-            foreach (ParamInfo item in list23)
+            IList<ParamInfo> xypsscoreItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "xypsscore");
+            foreach (ParamInfo item in xypsscoreItems)
             {
-                count2 = count2 + Convert.ToDecimal(item.max);
+                xypsscoresum = xypsscoresum + Convert.ToDecimal(item.max);
             }
-            IList<ParamInfo> list24 = xmlBLL.GetDetailParamSetting(qxfile, "tecnscore");
-            foreach (ParamInfo item in list24)
+            IList<ParamInfo> tecnscoreItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "tecnscore");
+            foreach (ParamInfo item in tecnscoreItems)
             {
-                count3 = count3 + Convert.ToDecimal(item.max);
+                tecnscoresum = tecnscoresum + Convert.ToDecimal(item.max);
             }
 
-            IList<ParamInfo> listeee = xmlBLL.GetDetailParamSetting(qxfile, "tecnscoreadditional");
-            foreach (ParamInfo item in listeee)
+            IList<ParamInfo> tecnscoreadditionalItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "tecnscoreadditional");
+            foreach (ParamInfo item in tecnscoreadditionalItems)
             {
-                count10 = count10 + Convert.ToDecimal(item.max);
+                tecnscoreadditionalsum = tecnscoreadditionalsum + Convert.ToDecimal(item.max);
             }
-            IList<ParamInfo> list25 = xmlBLL.GetDetailParamSetting(qxfile, "shangwuscore");
-            foreach (ParamInfo item in list25)
+            IList<ParamInfo> shangwuscoreItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "shangwuscore");
+            foreach (ParamInfo item in shangwuscoreItems)
             {
-                count4 = count4 + Convert.ToDecimal(item.max);
+                shangwuscoresum = shangwuscoresum + Convert.ToDecimal(item.max);
             }
-            IList<ParamInfo> list26 = xmlBLL.GetDetailParamSetting(qxfile, "shangwuscoreSB");
-            foreach (ParamInfo item in list26)
+            IList<ParamInfo> shangwuscoreSBItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "shangwuscoreSB");
+            foreach (ParamInfo item in shangwuscoreSBItems)
             {
-                count5 = count5 + Convert.ToDecimal(item.max);
-            }
-
-            IList<ParamInfo> list27 = xmlBLL.GetDetailParamSetting(qxfile, "xypsscoreCW");
-            foreach (ParamInfo item in list27)
-            {
-                count6 = count6 + Convert.ToDecimal(item.max);
+                shangwuscoresumSB = shangwuscoresumSB + Convert.ToDecimal(item.max);
             }
 
-            IList<ParamInfo> list28 = xmlBLL.GetDetailParamSetting(qxfile, "xypsscoreYJ");
-            foreach (ParamInfo item in list28)
+            IList<ParamInfo> xypsscoreCWItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "xypsscoreCW");
+            foreach (ParamInfo item in xypsscoreCWItems)
             {
-                count7 = count7 + Convert.ToDecimal(item.max);
+                xypsscoreCWsum = xypsscoreCWsum + Convert.ToDecimal(item.max);
             }
 
-            IList<ParamInfo> list29 = xmlBLL.GetDetailParamSetting(qxfile, "xypsscoreLY");
-            foreach (ParamInfo item in list29)
+            IList<ParamInfo> xypsscoreYJItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "xypsscoreYJ");
+            foreach (ParamInfo item in xypsscoreYJItems)
             {
-                count8 = count8 + Convert.ToDecimal(item.max);
+                xypsscoreYJsum = xypsscoreYJsum + Convert.ToDecimal(item.max);
             }
-            // count10 (additional technical items) is included in the total, so extra technical
+
+            IList<ParamInfo> xypsscoreLYItems = xmlBLL.GetDetailParamSetting(detailxmlpath, "xypsscoreLY");
+            foreach (ParamInfo item in xypsscoreLYItems)
+            {
+                xypsscoreLYsum = xypsscoreLYsum + Convert.ToDecimal(item.max);
+            }
+            // tecnscoreadditionalsum (additional technical items) is included in the total, so extra technical
             // points count toward the 100.
-            sumcount = count1 + count2 + count3 + count10+ count4 + count5 + count6 + count7 + count8;
+            decimal sumcount = pricesum + xypsscoresum + tecnscoresum + tecnscoreadditionalsum+ shangwuscoresum + shangwuscoresumSB + xypsscoreCWsum + xypsscoreYJsum + xypsscoreLYsum;
 
             // The nine category totals must sum to exactly 100. The comparison is on decimal, so
             // 99.5 + 0.5 passes while any rounding drift such as 99.99 fails. For example, price
@@ -690,9 +681,9 @@ namespace BiddingApp.ClientForm
                 entity.Path = menu.Name;
                 entity.Value = "X";
                 entity.Error = "评审项总分不为100分";
-                reEntity.Add(entity);
+                result.Add(entity);
             }
-            return reEntity;
+            return result;
             #endregion
         }
     }
