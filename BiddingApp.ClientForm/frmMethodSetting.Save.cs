@@ -24,16 +24,16 @@ namespace BiddingApp.ClientForm
                 this.txtPerNum.Focus();
                 return;
             }
-            Dictionary<string, string> xlsType = new Dictionary<string, string>();
+            Dictionary<string, string> settingValues = new Dictionary<string, string>();
             try
             {
                 // Starts from the stored settings so fields this screen does not set keep their
                 // saved values. The three shortlist fields are then cleared, so a value from an
                 // earlier shortlisting rule is not carried over.
-                MethodSetting x = this.xmlBLL.GetMethodSetting(this.path);
-                x.xishu = "";
-                x.limitScore = "";
-                x.count = "";
+                MethodSetting setting = this.xmlBLL.GetMethodSetting(this.path);
+                setting.xishu = "";
+                setting.limitScore = "";
+                setting.count = "";
                 string methodTemplate = null;
                 // The chosen option is read from the TabIndex of the checked radio button, so the
                 // designer tab order fixes the stored code. Reordering the tabs changes which
@@ -44,24 +44,24 @@ namespace BiddingApp.ClientForm
                     {
                         if ((item as RadioButton).Checked)
                         {
-                            x.Methodvalue = item.TabIndex + "";
+                            setting.Methodvalue = item.TabIndex + "";
 
                             // The scoring-method template is chosen here and copied over the
                             // working file only after the later checks pass, so a rejected save
                             // leaves it as it was. A code outside 1 to 4 copies nothing.
-                            if (x.Methodvalue == "1")
+                            if (setting.Methodvalue == "1")
                             {
                                 methodTemplate = this.methodpath1;
                             }
-                            else if (x.Methodvalue == "2")
+                            else if (setting.Methodvalue == "2")
                             {
                                 methodTemplate = this.methodpath2;
                             }
-                            else if (x.Methodvalue == "3")
+                            else if (setting.Methodvalue == "3")
                             {
                                 methodTemplate = this.methodpath3;
                             }
-                            else if (x.Methodvalue == "4")
+                            else if (setting.Methodvalue == "4")
                             {
                                 methodTemplate = this.methodpath4;
                             }
@@ -74,7 +74,7 @@ namespace BiddingApp.ClientForm
                     {
                         if ((item as RadioButton).Checked)
                         {
-                            x.ismingan = item.TabIndex + "";
+                            setting.ismingan = item.TabIndex + "";
                         }
                     }
                 }
@@ -84,7 +84,7 @@ namespace BiddingApp.ClientForm
                     {
                         if ((item as RadioButton).Checked)
                         {
-                            x.isdouble = item.TabIndex + "";
+                            setting.isdouble = item.TabIndex + "";
                         }
                     }
                 }
@@ -95,7 +95,7 @@ namespace BiddingApp.ClientForm
                     {
                         if ((item as RadioButton).Checked)
                         {
-                            x.tenderprice = item.TabIndex + "";
+                            setting.tenderprice = item.TabIndex + "";
                         }
                     }
                 }
@@ -106,7 +106,7 @@ namespace BiddingApp.ClientForm
                     {
                         if ((item as RadioButton).Checked)
                         {
-                            x.isyushen = item.TabIndex + "";
+                            setting.isyushen = item.TabIndex + "";
                         }
                     }
                 }
@@ -117,60 +117,60 @@ namespace BiddingApp.ClientForm
                     {
                         if ((item as RadioButton).Checked)
                         {
-                            x.islimit = item.TabIndex + "";
+                            setting.islimit = item.TabIndex + "";
                         }
                     }
                 }
                 // Shortlist values are only asked for and stored when isdouble is "2". Otherwise
                 // count and limitScore stay empty. For islimit "4" both text boxes are required,
                 // and the score box is checked first.
-                if (x.isdouble == "2")
+                if (setting.isdouble == "2")
                 {
-                    if (x.islimit == "1")
+                    if (setting.islimit == "1")
                     {
                         // Unlike the fee boxes, the shortlist boxes are not trimmed, so text made
                         // only of spaces passes this check.
-                        if (string.IsNullOrEmpty(this.txtCount.Text.ToString()))
+                        if (string.IsNullOrEmpty(this.txtCount.Text))
                         {
                             MessageBox.Show("入围单位数量未填写！");
                             this.txtCount.Focus();
                             return;
                         }
-                        x.count = this.txtCount.Text.ToString();
+                        setting.count = this.txtCount.Text;
                     }
-                    else if (x.islimit == "3")
+                    else if (setting.islimit == "3")
                     {
-                        if (string.IsNullOrEmpty(this.txtLimitScore.Text.ToString()))
+                        if (string.IsNullOrEmpty(this.txtLimitScore.Text))
                         {
                             MessageBox.Show("入围分数未填写！");
                             this.txtLimitScore.Focus();
                             return;
                         }
-                        x.limitScore = this.txtLimitScore.Text.ToString();
+                        setting.limitScore = this.txtLimitScore.Text;
                     }
-                    else if (x.islimit == "4")
+                    else if (setting.islimit == "4")
                     {
-                        if (string.IsNullOrEmpty(this.txtLimitScore2.Text.ToString()))
+                        if (string.IsNullOrEmpty(this.txtLimitScore2.Text))
                         {
                             MessageBox.Show("入围分数未填写！");
                             this.txtLimitScore2.Focus();
                             return;
                         }
-                        if (string.IsNullOrEmpty(this.txtCount2.Text.ToString()))
+                        if (string.IsNullOrEmpty(this.txtCount2.Text))
                         {
                             MessageBox.Show("入围单位数量未填写！");
                             this.txtCount2.Focus();
                             return;
                         }
-                        x.count = this.txtCount2.Text.ToString();
-                        x.limitScore = this.txtLimitScore2.Text.ToString();
+                        setting.count = this.txtCount2.Text;
+                        setting.limitScore = this.txtLimitScore2.Text;
                     }
                 }
 
                 // A tenderprice of "1" reads the first set of four fee boxes. Any other value,
                 // including one never set, reads the boxes with the "3" suffix. The same choice is
                 // repeated when the dictionary is filled.
-                if (x.tenderprice == "1")
+                if (setting.tenderprice == "1")
                 {
                     if (string.IsNullOrEmpty(this.txtDaiLiMoney.Text.Trim()))
                     {
@@ -225,61 +225,61 @@ namespace BiddingApp.ClientForm
                     }
                 }
 
-                x.xiafuper = this.txtXiaFuPer.Text.ToString();
-                x.IsUse = this.comboBox1.SelectedIndex.ToString();
+                setting.xiafuper = this.txtXiaFuPer.Text;
+                setting.IsUse = this.comboBox1.SelectedIndex.ToString();
                 // xishu is taken from this box without any check, so an empty box saves an empty
                 // value.
-                x.xishu = this.txtJiZhunJia.Text;
-                x.Xdown3 = this.txtPerNum.Text.Trim();
+                setting.xishu = this.txtJiZhunJia.Text;
+                setting.Xdown3 = this.txtPerNum.Text.Trim();
                 if (methodTemplate != null)
                 {
                     File.Copy(methodTemplate, this.methodpath, true);
                 }
                 // The menu template follows isdouble. Any value other than "1" or "2" leaves the
                 // current menu file in place.
-                if (x.isdouble == "1")
+                if (setting.isdouble == "1")
                 {
                     File.Copy(this.menuPath1, this.menuPath, true);
                 }
-                else if (x.isdouble == "2")
+                else if (setting.isdouble == "2")
                 {
                     File.Copy(this.menuPath2, this.menuPath, true);
                 }
                 // The settings object is saved before the dictionary below is built. If the second
                 // save fails, the first has already been written.
-                this.xmlBLL.SaveMethodSetting(x);
+                this.xmlBLL.SaveMethodSetting(setting);
                 // Each key is added exactly once, so Add cannot throw for a duplicate key. The
                 // dictionary is built fresh on every click.
-                xlsType.Add("Xdown3", this.txtPerNum.Text.Trim());
-                xlsType.Add("methodvalue", x.Methodvalue);
-                xlsType.Add("ismingan", x.ismingan);
-                xlsType.Add("isdouble", x.isdouble);
-                xlsType.Add("xiafuper", x.xiafuper);
-                xlsType.Add("isuse", x.IsUse);
-                xlsType.Add("tenderprice", x.tenderprice);
-                xlsType.Add("count", x.count);
-                xlsType.Add("islimit", x.islimit);
-                xlsType.Add("isyushen", x.isyushen);
-                xlsType.Add("limitscore", x.limitScore);
-                if (x.tenderprice == "1")
+                settingValues.Add("Xdown3", this.txtPerNum.Text.Trim());
+                settingValues.Add("methodvalue", setting.Methodvalue);
+                settingValues.Add("ismingan", setting.ismingan);
+                settingValues.Add("isdouble", setting.isdouble);
+                settingValues.Add("xiafuper", setting.xiafuper);
+                settingValues.Add("isuse", setting.IsUse);
+                settingValues.Add("tenderprice", setting.tenderprice);
+                settingValues.Add("count", setting.count);
+                settingValues.Add("islimit", setting.islimit);
+                settingValues.Add("isyushen", setting.isyushen);
+                settingValues.Add("limitscore", setting.limitScore);
+                if (setting.tenderprice == "1")
                 {
                     // The fee values are stored under the keys pricevalue, techvalue, shangwuvalue
                     // and xinyuvalue, which is what the XML update expects. Keep this mapping to
                     // the boxes as it is.
-                    xlsType.Add("pricevalue", this.txtDaiLiMoney.Text.Trim());
-                    xlsType.Add("techvalue", this.txtGongZhenMoney.Text.Trim());
-                    xlsType.Add("shangwuvalue", this.txtZanLieMoney.Text.Trim());
-                    xlsType.Add("xinyuvalue", this.txtQiTaMoney.Text.Trim());
+                    settingValues.Add("pricevalue", this.txtDaiLiMoney.Text.Trim());
+                    settingValues.Add("techvalue", this.txtGongZhenMoney.Text.Trim());
+                    settingValues.Add("shangwuvalue", this.txtZanLieMoney.Text.Trim());
+                    settingValues.Add("xinyuvalue", this.txtQiTaMoney.Text.Trim());
                 }
                 else
                 {
-                    xlsType.Add("pricevalue", this.txtDaiLiMoney3.Text.Trim());
-                    xlsType.Add("techvalue", this.txtGongZhenMoney3.Text.Trim());
-                    xlsType.Add("shangwuvalue", this.txtZanLieMoney3.Text.Trim());
-                    xlsType.Add("xinyuvalue", this.txtQiTaMoney3.Text.Trim());
+                    settingValues.Add("pricevalue", this.txtDaiLiMoney3.Text.Trim());
+                    settingValues.Add("techvalue", this.txtGongZhenMoney3.Text.Trim());
+                    settingValues.Add("shangwuvalue", this.txtZanLieMoney3.Text.Trim());
+                    settingValues.Add("xinyuvalue", this.txtQiTaMoney3.Text.Trim());
                 }
-                xlsType.Add("value", rtbPBSZ.Text);
-                _xmlBll.UpdateMethodSettingXml(GetPath("File/Xml/MethodSetting.xml"), xlsType);
+                settingValues.Add("value", rtbPBSZ.Text);
+                _xmlBll.UpdateMethodSettingXml(GetPath("File/Xml/MethodSetting.xml"), settingValues);
                 SuccessForm("保存成功！");
             }
             catch (Exception ex)
@@ -300,18 +300,18 @@ namespace BiddingApp.ClientForm
             // Recreates the trial-method page inside the system folder.
             trialPath = Path.Combine(this.SysPath, "File/Html/TrialMethod.html");
             FileInfo fi = new FileInfo(trialPath);
-            using (FileStream fsxls = fi.OpenWrite())
+            using (FileStream stream = fi.OpenWrite())
             {
                 // OpenWrite does not shorten an existing file. Setting the length to zero stops
                 // leftover bytes from a longer earlier page remaining after the new content.
-                fsxls.SetLength(0);
-                StreamWriter swfxxls = new StreamWriter(fsxls, System.Text.Encoding.GetEncoding("utf-8"));
-                swfxxls.WriteLine("<html><head></head><body  >");
-                swfxxls.WriteLine(GetFirstParam());
+                stream.SetLength(0);
+                StreamWriter writer = new StreamWriter(stream, System.Text.Encoding.GetEncoding("utf-8"));
+                writer.WriteLine("<html><head></head><body  >");
+                writer.WriteLine(GetFirstParam());
                 // The writer is flushed and closed inside the using block, so the stream is still
                 // open while the text is written.
-                swfxxls.Flush();
-                swfxxls.Close();
+                writer.Flush();
+                writer.Close();
             }
         }
     }
