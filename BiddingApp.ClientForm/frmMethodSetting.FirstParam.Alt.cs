@@ -69,7 +69,7 @@ namespace BiddingApp.ClientForm
                 decimal pricegongsi = 0M;
                 decimal pricejiarenshangwu = 0M;
                 decimal pricegongsishangwu = 0M;
-                decimal scoreオxiangY = 0M;
+                decimal scoreXiangY = 0M;
                 decimal scoreCW = 0M;
                 decimal scoreLY = 0M;
                 decimal scoreYJ = 0M;
@@ -120,7 +120,7 @@ namespace BiddingApp.ClientForm
                             // Convert.ToDecimal throws on a max value that is not numeric. That
                             // exception ends the whole method through the catch below, which
                             // returns null.
-                            scoreオxiangY = scoreオxiangY + Convert.ToDecimal(para.max);
+                            scoreXiangY = scoreXiangY + Convert.ToDecimal(para.max);
                         }
                         // A non-null section title later decides whether that section's score line
                         // and detail table are emitted. Sections absent from ScoreXml.xml keep a
@@ -229,7 +229,7 @@ namespace BiddingApp.ClientForm
                 // excludes the additional technical points held in pricegongsi. It is used alone
                 // as the first-envelope total when Methodvalue is "4", and together with
                 // pricepublic otherwise.
-                decimal scorewei = pricejiaren + pricegongsishangwu + pricejiarenshangwu + scoreオxiangY + scoreCW + scoreYJ + scoreLY;
+                decimal scorewei = pricejiaren + pricegongsishangwu + pricejiarenshangwu + scoreXiangY + scoreCW + scoreYJ + scoreLY;
 
                 html.Append("<table width='90%' align='center' bordercolor='#000000' height='10px' border='1'  style='border-left:0px;border-right:0px;border-top:0px;font: 16px 宋体 , Verdana, Arial, Helvetica, sans-serif;' cellpadding='0' cellspacing='0'>");
                 html.Append("<tr ><td colspan='4' style='border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:0px'><label style='font: 24px 宋体 , Verdana, Arial, Helvetica, sans-serif;' >评标办法前附表</label><br /></td></tr><tr><td colspan='4' style='border-left-width:0px;border-top-width:0px;border-right-width:0px'></td></tr>");
@@ -323,7 +323,7 @@ namespace BiddingApp.ClientForm
                         }
                         if (second != null)
                         {
-                            html.Append("<p style='line-height:25px'>" + second + ":" + scoreオxiangY.ToString() + "分</p>");
+                            html.Append("<p style='line-height:25px'>" + second + ":" + scoreXiangY.ToString() + "分</p>");
                         }
                         if (secondtitle != null)
                         {
@@ -360,7 +360,7 @@ namespace BiddingApp.ClientForm
                         }
                         if (second != null)
                         {
-                            html.Append("<p style='line-height:25px'>" + second + ":" + scoreオxiangY.ToString() + "分</p>");
+                            html.Append("<p style='line-height:25px'>" + second + ":" + scoreXiangY.ToString() + "分</p>");
                         }
                         if (secondtitle != null)
                         {
@@ -660,7 +660,7 @@ namespace BiddingApp.ClientForm
                     }
                     if (second != null)
                     {
-                        html.Append("<p style='line-height:25px'>" + second + ":" + scoreオxiangY.ToString() + "分</p>");
+                        html.Append("<p style='line-height:25px'>" + second + ":" + scoreXiangY.ToString() + "分</p>");
                     }
                     if (secondtitle != null)
                     {
