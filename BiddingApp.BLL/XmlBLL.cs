@@ -598,9 +598,9 @@ namespace BiddingApp.BLL
                 {
                     XmlHelper.isAttribute(node, "@id", "@name", "@num", "@remark");
                     Data data = new Data();
-                    // For title elements, id is stored in flie, num in message, and remark in
+                    // For title elements, id is stored in file, num in message, and remark in
                     // tenderForm.
-                    data.flie = node.Attributes["id"].Value;
+                    data.file = node.Attributes["id"].Value;
                     data.Name = node.Attributes["name"].Value;
                     data.message = node.Attributes["num"].Value;
                     data.tenderForm = node.Attributes["remark"].Value;
@@ -659,9 +659,9 @@ namespace BiddingApp.BLL
                     model = new Data();
                     model.ID = node.Attributes["id"].Value;
                     model.Name = node.Attributes["name"].Value;
-                    // isneed is stored in Data.message and file in Data.flie.
+                    // isneed is stored in Data.message and file in Data.file.
                     model.message = node.Attributes["isneed"].Value;
-                    model.flie = node.Attributes["file"].Value;
+                    model.file = node.Attributes["file"].Value;
                     model.tbrFile = node.Attributes["tbrfile"].Value;
                     list.Add(model);
                 }
@@ -691,7 +691,7 @@ namespace BiddingApp.BLL
                 document.Load(path);
                 XmlNode node = document.SelectSingleNode("//field[@name='"+name+"']");
                 data.Name = node.Attributes["name"].Value;
-                data.flie = node.Attributes["file"].Value;
+                data.file = node.Attributes["file"].Value;
                 data.ID = node.Attributes["id"].Value;            
                 return data;
             }
@@ -724,7 +724,7 @@ namespace BiddingApp.BLL
                     model.ID = node.Attributes["id"].Value;
                     model.Name = node.Attributes["name"].Value;
                     model.message = node.Attributes["isneed"].Value;
-                    model.flie = node.Attributes["file"].Value;
+                    model.file = node.Attributes["file"].Value;
                     model.tbrFile = node.Attributes["tbrfile"].Value;
                     list.Add(model);
                 }
@@ -788,7 +788,7 @@ namespace BiddingApp.BLL
             XmlNode node = document.SelectSingleNode("//info");
             XmlElement ele = document.CreateElement("field");
             ele.SetAttribute("id", item.Value);
-            ele.SetAttribute("file", item.flie);
+            ele.SetAttribute("file", item.file);
             ele.SetAttribute("name", item.Name);
             ele.SetAttribute("isneed", item.message);
             ele.SetAttribute("tbrfile", "");
@@ -823,7 +823,7 @@ namespace BiddingApp.BLL
             node.Attributes["name"].Value = item.Name;
             node.Attributes["isneed"].Value = item.message;
             node.Attributes["tbrfile"].Value = item.tbrFile;
-            node.Attributes["file"].Value = item.flie;
+            node.Attributes["file"].Value = item.file;
             document.Save(path);
 
         }
@@ -905,7 +905,7 @@ namespace BiddingApp.BLL
                 {
                     XmlHelper.isAttribute(node, "@id", "@name", "@num", "@remark");
                     Data data = new Data();
-                    data.flie = node.Attributes["id"].Value;
+                    data.file = node.Attributes["id"].Value;
                     data.Name = node.Attributes["name"].Value;
                     data.message = node.Attributes["num"].Value;
                     data.tenderForm = node.Attributes["remark"].Value;
@@ -1890,7 +1890,7 @@ namespace BiddingApp.BLL
                 model.time = node.Attributes["time"].Value;
                 model.filepath = node.Attributes["filepath"].Value;
                 model.sex = node.Attributes["sex"].Value;
-                model.shool = node.Attributes["shool"].Value;
+                model.school = node.Attributes["shool"].Value;
                 model.zhuanye = node.Attributes["zhuanye"].Value;
                 model.zhenshuno = node.Attributes["zhenshuno"].Value;
                 model.zhuceno = node.Attributes["zhuceno"].Value;
@@ -1938,7 +1938,7 @@ namespace BiddingApp.BLL
                             xmlele.SetAttribute("time", lst[i].time);
                             xmlele.SetAttribute("filepath", lst[i].filepath);
                             xmlele.SetAttribute("sex", lst[i].sex);
-                            xmlele.SetAttribute("shool", lst[i].shool);
+                            xmlele.SetAttribute("shool", lst[i].school);
                             xmlele.SetAttribute("zhuanye", lst[i].zhuanye);
                             xmlele.SetAttribute("zhenshuno", lst[i].zhenshuno);
                             xmlele.SetAttribute("zhuceno", lst[i].zhuceno);
@@ -2117,7 +2117,7 @@ namespace BiddingApp.BLL
                         projectInfo.BeginDate = node.Attributes["BeginDate"].Value;
                         projectInfo.CompleteDate = node.Attributes["CompleteDate"].Value;
                         projectInfo.BearJob = node.Attributes["BearJob"].Value;
-                        projectInfo.ProjQuailty = node.Attributes["ProjQuailty"].Value;
+                        projectInfo.ProjQuality = node.Attributes["ProjQuailty"].Value;
                         projectInfo.ProjManager = node.Attributes["ProjManager"].Value;
                         projectInfo.TechPrincip = node.Attributes["TechPrincip"].Value;
                         projectInfo.MonitorPhone = node.Attributes["MonitorPhone"].Value;
@@ -2242,7 +2242,7 @@ namespace BiddingApp.BLL
                             xmlele.SetAttribute("BeginDate", prolst[i].BeginDate);
                             xmlele.SetAttribute("CompleteDate", prolst[i].CompleteDate);
                             xmlele.SetAttribute("BearJob", prolst[i].BearJob);
-                            xmlele.SetAttribute("ProjQuailty", prolst[i].ProjQuailty);
+                            xmlele.SetAttribute("ProjQuailty", prolst[i].ProjQuality);
                             xmlele.SetAttribute("ProjManager", prolst[i].ProjManager);
                             xmlele.SetAttribute("TechPrincip", prolst[i].TechPrincip);
                             xmlele.SetAttribute("MonitorPhone", prolst[i].MonitorPhone);
@@ -2420,7 +2420,7 @@ namespace BiddingApp.BLL
                             xmlele.SetAttribute("begintime", prolst[i].BeginDate);
                             xmlele.SetAttribute("finishtime", prolst[i].CompleteDate);
                             xmlele.SetAttribute("BearJob", prolst[i].BearJob);
-                            xmlele.SetAttribute("quajudgeresult", prolst[i].ProjQuailty);
+                            xmlele.SetAttribute("quajudgeresult", prolst[i].ProjQuality);
                             xmlele.SetAttribute("prjmanager", prolst[i].ProjManager);
                             xmlele.SetAttribute("techsuperemp", prolst[i].TechPrincip);
                             xmlele.SetAttribute("MonitorPhone", prolst[i].MonitorPhone);
@@ -2539,7 +2539,7 @@ namespace BiddingApp.BLL
                     model.name = node.Attributes["name"].Value;
                     model.companyzizhi = node.Attributes["companyzizhi"].Value;
                     model.companyprojectmoney = node.Attributes["companyprojectmoney"].Value;
-                    model.compayprojecttime = node.Attributes["compayprojecttime"].Value;
+                    model.companyprojecttime = node.Attributes["compayprojecttime"].Value;
                     model.companyprojectguimo = node.Attributes["companyprojectguimo"].Value;
                     model.companyprojecttype = node.Attributes["companyprojecttype"].Value;
                     model.yingyezhizhao = node.Attributes["yingyezhizhao"].Value;
@@ -2596,7 +2596,7 @@ namespace BiddingApp.BLL
                     model.name = node.Attributes["name"].Value;
                     model.companyzizhi = node.Attributes["companyzizhi"].Value;
                     model.companyprojectmoney = node.Attributes["companyprojectmoney"].Value;
-                    model.compayprojecttime = node.Attributes["compayprojecttime"].Value;
+                    model.companyprojecttime = node.Attributes["compayprojecttime"].Value;
                     model.companyprojectguimo = node.Attributes["companyprojectguimo"].Value;
                     model.companyprojecttype = node.Attributes["companyprojecttype"].Value;
                     model.yingyezhizhao = node.Attributes["yingyezhizhao"].Value;
@@ -2644,7 +2644,7 @@ namespace BiddingApp.BLL
             ele.SetAttribute("name", cti.name);
             ele.SetAttribute("companyzizhi", cti.companyzizhi);
             ele.SetAttribute("companyprojectmoney", cti.companyprojectmoney);
-            ele.SetAttribute("compayprojecttime", cti.compayprojecttime);
+            ele.SetAttribute("compayprojecttime", cti.companyprojecttime);
             ele.SetAttribute("companyprojectguimo", cti.companyprojectguimo);
             ele.SetAttribute("companyprojecttype", cti.companyprojecttype);
             ele.SetAttribute("yingyezhizhao", cti.yingyezhizhao);
@@ -2691,7 +2691,7 @@ namespace BiddingApp.BLL
                 ele.SetAttribute("name", model.name);
                 ele.SetAttribute("companyzizhi", model.companyzizhi);
                 ele.SetAttribute("companyprojectmoney", model.companyprojectmoney);
-                ele.SetAttribute("compayprojecttime", model.compayprojecttime);
+                ele.SetAttribute("compayprojecttime", model.companyprojecttime);
                 ele.SetAttribute("companyprojectguimo", model.companyprojectguimo);
                 ele.SetAttribute("companyprojecttype", model.companyprojecttype);
                 ele.SetAttribute("yingyezhizhao", model.yingyezhizhao);
@@ -2740,7 +2740,7 @@ namespace BiddingApp.BLL
                         cti.name = node.Attributes["name"].Value;
                         cti.companyzizhi = node.Attributes["companyzizhi"].Value;
                         cti.companyprojectmoney = node.Attributes["companyprojectmoney"].Value;
-                        cti.compayprojecttime = node.Attributes["compayprojecttime"].Value;
+                        cti.companyprojecttime = node.Attributes["compayprojecttime"].Value;
                         cti.companyprojectguimo = node.Attributes["companyprojectguimo"].Value;
                         cti.companyprojecttype = node.Attributes["companyprojecttype"].Value;
                         cti.yingyezhizhao = node.Attributes["yingyezhizhao"].Value;
@@ -2794,7 +2794,7 @@ namespace BiddingApp.BLL
                     cti.name = node.Attributes["name"].Value;
                     cti.companyzizhi = node.Attributes["companyzizhi"].Value;
                     cti.companyprojectmoney = node.Attributes["companyprojectmoney"].Value;
-                    cti.compayprojecttime = node.Attributes["compayprojecttime"].Value;
+                    cti.companyprojecttime = node.Attributes["compayprojecttime"].Value;
                     cti.companyprojectguimo = node.Attributes["companyprojectguimo"].Value;
                     cti.companyprojecttype = node.Attributes["companyprojecttype"].Value;
                     cti.yingyezhizhao = node.Attributes["yingyezhizhao"].Value;
@@ -2844,7 +2844,7 @@ namespace BiddingApp.BLL
                 XmlNode node = document.SelectSingleNode("//node[@name='" + model.name + "']");
                 node.Attributes["companyzizhi"].Value = model.companyzizhi;
                 node.Attributes["companyprojectmoney"].Value = model.companyprojectmoney;
-                node.Attributes["compayprojecttime"].Value = model.compayprojecttime;
+                node.Attributes["compayprojecttime"].Value = model.companyprojecttime;
                 node.Attributes["companyprojectguimo"].Value = model.companyprojectguimo;
                 node.Attributes["companyprojecttype"].Value = model.companyprojecttype;
                 node.Attributes["yingyezhizhao"].Value = model.yingyezhizhao;

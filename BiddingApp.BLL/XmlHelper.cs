@@ -319,7 +319,7 @@ namespace BiddingApp.BLL
                 // side breaks the round trip.
                 if (isAttribute(node, "@flie"))
                 {
-                    data.flie = node.Attributes["flie"].Value;
+                    data.file = node.Attributes["flie"].Value;
                 }
 
                 if (isAttribute(node, "@namespaceName"))
@@ -378,7 +378,7 @@ namespace BiddingApp.BLL
             {
                 XmlElement eleData = doc.CreateElement("field");
                 eleData.SetAttribute("name", data.Name);
-                      eleData.SetAttribute("flie", data.flie);
+                      eleData.SetAttribute("flie", data.file);
          
                 eleData.SetAttribute("productName", data.productName);
                 eleData.SetAttribute("tenderForm", data.tenderForm);
@@ -488,8 +488,8 @@ namespace BiddingApp.BLL
                 {
                     menu.ClassName = item.Attributes["bidForm"].Value;
                 }
-                // The attribute is spelled productNamde, the same as the property.
-                menu.ProductNamde = item.Attributes["productNamde"].Value;
+                // The attribute is spelled productNamde.
+                menu.ProductName = item.Attributes["productNamde"].Value;
 
                 menu.NamespaceName = item.Attributes["namespaceName"].Value;
                 list.Add(menu);

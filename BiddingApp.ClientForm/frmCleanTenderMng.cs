@@ -254,7 +254,7 @@ namespace BiddingApp.ClientForm
                     tenderInfo1.name = "企业业绩";
                     // Dates are stored as "yyyy-MM-dd". LoadData parses them back with
                     // Convert.ToDateTime and skips empty values.
-                    tenderInfo1.compayprojecttime = dtpcompayprojecttime.Value.ToString("yyyy-MM-dd");
+                    tenderInfo1.companyprojecttime = dtpcompayprojecttime.Value.ToString("yyyy-MM-dd");
                     tenderInfo1.companyprojectmoney = txtcompanyprojectmoney.Text;
                     tenderInfo1.companyprojectguimo = txtcompanyprojectguimo.Text;
                     tenderInfo1.companyprojecttype = cmbcompanyprojecttype.Text;
@@ -661,9 +661,9 @@ namespace BiddingApp.ClientForm
                         tabControl1.Enabled = true;
 
                         // An empty stored date leaves the picker's current value unchanged.
-                        if (!string.IsNullOrEmpty(cleanTender.compayprojecttime))
+                        if (!string.IsNullOrEmpty(cleanTender.companyprojecttime))
                         {
-                            dtpcompayprojecttime.Value = Convert.ToDateTime(cleanTender.compayprojecttime);
+                            dtpcompayprojecttime.Value = Convert.ToDateTime(cleanTender.companyprojecttime);
                         }
                         this.txtcompanyprojectmoney.Text = cleanTender.companyprojectmoney;
                         this.txtcompanyprojectguimo.Text = cleanTender.companyprojectguimo;

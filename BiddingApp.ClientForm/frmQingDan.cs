@@ -37,11 +37,11 @@ namespace BiddingApp.ClientForm
             {
                 // Entries recorded as "zb.JSSLZ" come from a .ZQBWJ archive whose zb.pdf was
                 // already placed in File\Pdf at upload, so they need no conversion.
-                if (!entry.flie.EndsWith(".JSSLZ"))
+                if (!entry.file.EndsWith(".JSSLZ"))
                 {
-                    if (!entry.flie.EndsWith(".JSSLZ"))//以完整形式上传//121029
+                    if (!entry.file.EndsWith(".JSSLZ"))//以完整形式上传//121029
                     {
-                        string filePath = GetPath("File\\\\") + entry.flie;
+                        string filePath = GetPath("File\\\\") + entry.file;
                         string pdfFilePath = string.Empty;
                         string newFilename = filePath.Substring(filePath.LastIndexOf("\\") + 1);
                         string newFilename2 = newFilename.Substring(0, newFilename.LastIndexOf("."));
@@ -85,7 +85,7 @@ namespace BiddingApp.ClientForm
             Entity.Data attach = xmlBLL.getZtbAttachmentByName("清单ZB");
             if (attach != null)
             {
-                if (File.Exists(getFilePath("\\File\\" + attach.flie)))
+                if (File.Exists(getFilePath("\\File\\" + attach.file)))
                 {
                     this.label2.Visible = true;
                 }
@@ -124,13 +124,13 @@ namespace BiddingApp.ClientForm
                     billPath = getFilePath("File\\") + "清单ZB" + extension;
                     Data record;
                     // A record whose file no longer exists takes the new-record branch below.
-                    if (attach != null && File.Exists(getFilePath("\\File\\" + attach.flie)))
+                    if (attach != null && File.Exists(getFilePath("\\File\\" + attach.file)))
                     {
                         if (ConfirmForm("已存在工程量清单文件，是否覆盖？"))
                         {
                             // The old file is deleted first because its extension may differ from
                             // the new one (.xls vs .xlsx), and the copy would then not replace it.
-                            File.Delete(getFilePath("\\File\\" + attach.flie));
+                            File.Delete(getFilePath("\\File\\" + attach.file));
                             File.Copy(openFileDialog1.FileName, billPath, true);
                             record = new Data();
                             if (extension.ToUpper() == ".ZQBWJ")//以完整形式上传//121029
@@ -147,11 +147,11 @@ namespace BiddingApp.ClientForm
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
                                 File.Move(billPath, GetPath("File\\zb.JSSLZ"));
                                 File.Delete(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf");
-                                record.flie = "zb.JSSLZ";//121103
+                                record.file = "zb.JSSLZ";//121103
                             }
                             else
                             {
-                                record.flie = "清单ZB" + extension;
+                                record.file = "清单ZB" + extension;
                             }
                             // Reusing the existing ID makes the update replace that record instead
                             // of adding a second one.
@@ -178,11 +178,11 @@ namespace BiddingApp.ClientForm
                                 File.Copy(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf", System.Windows.Forms.Application.StartupPath + "\\\\File\\\\Pdf\\\\zb.pdf", true);
                                 File.Move(billPath, GetPath("File\\zb.JSSLZ"));
                                 File.Delete(System.Windows.Forms.Application.StartupPath + "\\\\File\\\\zb.pdf");
-                                record.flie = "zb.JSSLZ";//121103
+                                record.file = "zb.JSSLZ";//121103
                             }
                             else
                             {
-                                record.flie = "清单ZB" + extension;
+                                record.file = "清单ZB" + extension;
                             }
                             // A new record gets a fresh GUID as its Value.
                             record.Value = Guid.NewGuid().ToString();//创建Guid接收上传文件ID

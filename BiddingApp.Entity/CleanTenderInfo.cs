@@ -2,15 +2,14 @@ namespace BiddingApp.Entity
 {
     /// <summary>
     /// Every criterion is held as free text, so amounts, dates and scales are neither parsed nor
-    /// range-checked here. The names are lowercase and spelled as they stand, and changing one
-    /// changes the member name that reflection or serializers see.
+    /// range-checked here.
     /// </summary>
     public class CleanTenderInfo
     {
         public string name { get; set; }
         public string companyzizhi { get; set; }
         public string companyprojectmoney { get; set; }
-        public string compayprojecttime { get; set; }
+        public string companyprojecttime { get; set; }
         public string companyprojectguimo { get; set; }
         public string companyprojecttype { get; set; }
         public string yingyezhizhao { get; set; }

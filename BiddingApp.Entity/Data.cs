@@ -11,7 +11,7 @@ namespace BiddingApp.Entity
         private string _value;
         private bool _readOnly;
         private bool _custom;
-        private string _flie;
+        private string _file;
         private string _productName;
         private string _namespaceName;
         private string _tenderForm;
@@ -46,13 +46,10 @@ namespace BiddingApp.Entity
             set { _custom = value; }
         }
         
-        /// <summary>
-        /// The member is spelled flie, and code that binds by name must use that exact spelling.
-        /// </summary>
-        public string flie
+        public string file
         {
-            get { return _flie; }
-            set { _flie = value; }
+            get { return _file; }
+            set { _file = value; }
         }
         
         public string productName

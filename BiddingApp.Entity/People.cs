@@ -14,7 +14,7 @@ namespace BiddingApp.Entity
         private string _time;
         private string _filepath;
         private string _sex;
-        private string _shool;
+        private string _school;
         private string _zhuanye;
         private string _zhenshuno;
         private string _zhuceno;
@@ -76,10 +76,10 @@ namespace BiddingApp.Entity
             set { _sex = value; }
         }
 
-        public string shool
+        public string school
         {
-            get { return _shool; }
-            set { _shool = value; }
+            get { return _school; }
+            set { _school = value; }
         }
 
         public string zhuanye

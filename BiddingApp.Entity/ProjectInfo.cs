@@ -16,7 +16,7 @@ namespace BiddingApp.Entity
         private string _BeginDate;
         private string _CompleteDate;
         private string _BearJob;
-        private string _ProjQuailty;
+        private string _ProjQuality;
         private string _ProjManager;
         private string _TechPrincip;
         private string _MonitorPhone;
@@ -91,10 +91,10 @@ namespace BiddingApp.Entity
             set { _BearJob = value; }
         }
 
-        public string ProjQuailty
+        public string ProjQuality
         {
-            get { return _ProjQuailty; }
-            set { _ProjQuailty = value; }
+            get { return _ProjQuality; }
+            set { _ProjQuality = value; }
         }
 
         /// <summary>

@@ -590,14 +590,14 @@ namespace BiddingApp.Entity
         {
             // The as cast yields null both for a null argument and for an object of another type,
             // and both cases return false.
-            RegCompanyFinanceSurveyInfo rr = obj as RegCompanyFinanceSurveyInfo;
-            if (null == rr)
+            RegCompanyFinanceSurveyInfo other = obj as RegCompanyFinanceSurveyInfo;
+            if (null == other)
             {
                 return false;
             }
             // String == compares ordinally and is case-sensitive, so keys differing only in case
             // are unequal. Two null keys are equal.
-            return rr.RecID == RecID;
+            return other.RecID == RecID;
         }
 
         public override int GetHashCode()

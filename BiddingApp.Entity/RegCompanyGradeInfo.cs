@@ -119,12 +119,12 @@ namespace BiddingApp.Entity
         /// </summary>
         public override bool Equals(object obj)
         {
-            RegCompanyGradeInfo rr = obj as RegCompanyGradeInfo;
-            if (null == rr)
+            RegCompanyGradeInfo other = obj as RegCompanyGradeInfo;
+            if (null == other)
             {
                 return false;
             }
-            return rr.RecID == RecID;
+            return other.RecID == RecID;
         }
 
         public override int GetHashCode()

@@ -27,6 +27,6 @@ namespace BiddingApp.Entity
         public bool IsSelect { get; set; }
         public bool IsShow { get; set; }
         public IList<SysMenu> Children { get; set; }
-        public string ProductNamde { get; set; }
+        public string ProductName { get; set; }
     }
 }

@@ -86,7 +86,7 @@ namespace BiddingApp.Tests
 
             Assert.Equal(new[] { Saved, Saved }, messages);
             CleanTenderInfo yeji = Node("企业业绩");
-            Assert.Equal(new[] { "2019-03-04", "500", "1000", "疏浚工程" }, new[] { yeji.compayprojecttime, yeji.companyprojectmoney, yeji.companyprojectguimo, yeji.companyprojecttype });
+            Assert.Equal(new[] { "2019-03-04", "500", "1000", "疏浚工程" }, new[] { yeji.companyprojecttime, yeji.companyprojectmoney, yeji.companyprojectguimo, yeji.companyprojecttype });
             Assert.Equal("单位业绩时间：2019-03-04,单位业绩金额：500万元,单位业绩规模：1000,单位业绩类型：疏浚工程", yeji.instructions);
             CleanTenderInfo caiwu = Node("企业财务分");
             Assert.Equal(new[] { "80", "" }, new[] { caiwu.caiwufen, caiwu.companyprojectmoney });

@@ -41,7 +41,7 @@ namespace BiddingApp.Tests
             var messages = Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnUpload")), Workbook("土方开挖"));
 
             Assert.Equal(new[] { "上传成功！" }, messages);
-            Assert.Equal("清单ZB.xlsx", Record().flie);
+            Assert.Equal("清单ZB.xlsx", Record().file);
             Assert.True(File.Exists(TestApp.PathOf("File", "清单ZB.xlsx")));
             Assert.True(Ui.Find<Label>(Ui.OpenScreen("工程量清单"), "label2").Visible);
 
@@ -74,7 +74,7 @@ namespace BiddingApp.Tests
                 Ui.Modal(() => Ui.Click(Ui.Find<Button>(screen, "btnUpload")), package);
             }
 
-            Assert.Equal("zb.JSSLZ", Record().flie);
+            Assert.Equal("zb.JSSLZ", Record().file);
             Assert.True(File.Exists(TestApp.PathOf("File", "Pdf", "zb.pdf")));
             Assert.False(File.Exists(TestApp.PathOf("File", "zb.pdf")));
             Assert.True(Ui.Find<Label>(Ui.OpenScreen("工程量清单"), "label2").Visible);
